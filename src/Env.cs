@@ -26,7 +26,7 @@ namespace evnerel
       try {
         Stream s = (Stream)((GCHandle)handle).Target;
         if (s != null) s.streamCB(Utils.UTF8_to_String(msg));
-      } catch(Exception) { }
+      } catch(System.Exception) { }
     }
 
     public nint Native { get { return native_env; } }
