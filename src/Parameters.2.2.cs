@@ -3,7 +3,7 @@ namespace evnerel
     namespace fusion
     {
 
-        public class Parameters
+        public partial class Parameters
         {
             /// <summary>
             /// Maps an information-item name to its internal integer index, or -1 when the name is

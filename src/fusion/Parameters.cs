@@ -3,7 +3,7 @@ namespace evnerel.fusion
     /// <summary>
     /// <para>This class defines a wrapper for the internal solver setting.</para>
     /// </summary>
-    public class Parameters
+    public partial class Parameters
     {
         /// <summary>
         /// SetParameter(M,name,value) sets the parameter 'name' to value.
