@@ -95,6 +95,7 @@ static const struct { int32_t code; const char *name, *text; } codes[] = {
   { RES_ERR_LICENSE, "MSK_RES_ERR_LICENSE", "Invalid license." },
   { RES_ERR_FILE_OPEN, "MSK_RES_ERR_FILE_OPEN", "An error occurred while opening a file." },
   { RES_ERR_IN_ARGUMENT, "MSK_RES_ERR_IN_ARGUMENT", "A function argument is incorrect." },
+  { RES_ERR_NONCONVEX, "MSK_RES_ERR_NONCONVEX", "The problem is not convex: a symmetric matrix is not positive definite." },
   { RES_ERR_API_INTERNAL, "MSK_RES_ERR_API_INTERNAL", "An internal error occurred in the API." },
   { RES_TRM_USER_CALLBACK, "MSK_RES_TRM_USER_CALLBACK", "The optimizer terminated due to the return of the user-defined callback function." },
 };
