@@ -5,7 +5,7 @@ using Xunit;
 namespace evnerel.Tests
 {
   /* Env's linear algebra on small cases worked out by hand. Dense matrices are column-major; 99
-     marks an entry outside the uplo triangle, which must be neither read nor written. */
+     marks an entry outside the uplo triangle: it is never read, and only syevd writes over it. */
   public class LinalgTests
   {
     static void Near(double[] expected, double[] actual)
