@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 
 namespace evnerel
 {
@@ -64,8 +65,31 @@ namespace evnerel
     /// </summary>
     public abstract class Callback
     {
+        protected bool cb_obj_used;
+        protected GCHandle cb_obj;
+
         protected Callback()
         {
+        }
+
+        /// <summary>
+        /// Allocates the GCHandle that keeps this object alive while native code holds it; the
+        /// handle's IntPtr is what the native side passes back. An earlier handle is freed first.
+        /// </summary>
+        protected void fixself()
+        {
+            if (cb_obj_used) cb_obj.Free();
+            cb_obj = GCHandle.Alloc(this);
+            cb_obj_used = true;
+        }
+
+        /// <summary>
+        /// Releases the handle allocated by fixself; cb_obj_used guards against freeing it twice.
+        /// </summary>
+        protected void unfixself()
+        {
+            if (cb_obj_used) cb_obj.Free();
+            cb_obj_used = false;
         }
 
     } // end class Callback

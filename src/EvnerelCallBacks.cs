@@ -48,12 +48,13 @@ namespace evnerel
 
     /// <summary>
     /// Binds this object to one task and its environment, and allocates the GCHandle whose IntPtr
-    /// is passed to native code as the callback handle. A second bind without unfixself, or a null
-    /// task, throws err_cs_callback. Any earlier handle is freed first so it is not leaked.
+    /// is passed to native code as the callback handle. A second bind without unfixself (to a task
+    /// or an environment), or a null task, throws err_cs_callback. Any earlier handle is freed
+    /// first so it is not leaked.
     /// </summary>
     protected void fixself(EvnerelTask task)
     {
-      if ((_task != null) ||
+      if ((_env != null) ||
 	  (task == null))
 	throw new EvnerelError(reskeye.err_cs_callback);
       _task = task;
@@ -170,11 +171,11 @@ namespace evnerel
     {
       connect(task,whichstream);
       // Can be called by derived classes after connect()
-      wstrm = whichstream;
 
-      // fixself throws err_cs_callback if this object is already bound to a task, so a stream
-      // object can be connected to only one task at a time.
+      // fixself throws err_cs_callback if this object is already bound, so a stream
+      // object can be connected to only one task or environment at a time.
       fixself(task);
+      wstrm = whichstream;
       // The delegate is held in a GCHandle so the garbage collector cannot reclaim it while native
       // code still holds the function pointer made from it. The handle is freed in _disconnect,
       // after the stream is unlinked.
@@ -192,11 +193,11 @@ namespace evnerel
     {
       connect(env,whichstream);
       // Can be called by derived classes after connect()
-      wstrm = whichstream;
 
       // fixself throws if an environment is already bound. The object must be disconnected before
       // it is connected again.
       fixself(env);
+      wstrm = whichstream;
       cb_fun = GCHandle.Alloc(new StreamCallBackType(_streamCB));
       MSK_linkfunctoenvstream(Env.Env,whichstream,(IntPtr)cb_obj,(StreamCallBackType)cb_fun.Target);
     }
@@ -1038,7 +1039,7 @@ namespace evnerel
     /// <summary>
     /// The old stream is disconnected before the new one is connected. Passing null just removes
     /// the current stream. Reusing a stream object that is still bound elsewhere throws from
-    /// fixself.
+    /// fixself, and the slot is left empty.
     /// </summary>
     public void set_streamCB(streamkeye which, EvnerelStream s)
     {
@@ -1046,46 +1047,49 @@ namespace evnerel
       if (strmCB [(int) which] != null)
 	strmCB[(int) which]._disconnect();
 
-      strmCB[(int) which] = s;
+      strmCB[(int) which] = null;
 
       // Connect new stream (if any)
-      if (strmCB[(int) which] != null)
-	strmCB[(int) which]._connect(this,which);
+      if (s != null)
+	s._connect(this,which);
+      strmCB[(int) which] = s;
     }
 
     public EvnerelExit ExitCB
       {
 	get { return exitCB; }
-	// The old exit callback is disconnected before assignment, and the new one is connected
-	// afterwards. null clears it.
+	// The old exit callback is disconnected, and the new one is connected before it is stored, so
+	// a refused one is not kept. null clears it.
 	set {
 	  // Disconnect old exit callback (if any)
 	  if (exitCB != null)
 	    exitCB._disconnect();
 
-	  exitCB = value;
+	  exitCB = null;
 
 	  // Connect new exit callback (if any)
-	  if (exitCB != null)
-	    exitCB._connect(this);
+	  if (value != null)
+	    value._connect(this);
+	  exitCB = value;
 	}
       }
 
     public EvnerelCBreak CBreakCB
       {
 	get {return cbreakCB;}
-	// Same order as ExitCB: disconnect the old callback, store the new one, then connect it if it
-	// is not null.
+	// Same order as ExitCB: disconnect the old callback, connect the new one if it is not null,
+	// then store it.
 	set {
 	  // Disconnect old cbreak callback (if any)
 	  if (cbreakCB != null)
 	    cbreakCB._disconnect();
 
-	  cbreakCB = value;
+	  cbreakCB = null;
 
 	  // Connect new cbreak callback (if any)
-	  if (cbreakCB != null)
-	    cbreakCB._connect(this);
+	  if (value != null)
+	    value._connect(this);
+	  cbreakCB = value;
 	}
       }
 

@@ -883,6 +883,29 @@ public sealed class EvnerelTask
    
     //----------------------------
     //
+    // counts
+    //
+    //----------------------------
+    public unsafe void getnumcon(out int numcon)
+    {
+        int n;
+        reskeye res = MSK_getnumcon(_task,&n);
+        if (res != reskeye.ok)
+            throw new EvnerelError(res);
+        numcon = n;
+    }
+
+    public unsafe void getnumvar(out int numvar)
+    {
+        int n;
+        reskeye res = MSK_getnumvar(_task,&n);
+        if (res != reskeye.ok)
+            throw new EvnerelError(res);
+        numvar = n;
+    }
+
+    //----------------------------
+    //
     // callbacks interface
     //
     //----------------------------
@@ -897,10 +920,11 @@ public sealed class EvnerelTask
 	    // disconnects it and then connects it again.
 	    if (pgsCB != null) 
 		pgsCB._disconnect();
+	    pgsCB = null;
+	    // Null is allowed and leaves no progress handler connected. A refused handler is not kept.
+	    if (value != null) 
+		value._connect(this);
 	    pgsCB = value;
-	    // Null is allowed and leaves no progress handler connected.
-	    if (pgsCB != null) 
-		pgsCB._connect(this);
 	}
     }
 
@@ -910,12 +934,13 @@ public sealed class EvnerelTask
 	}
 	set {
 	    // The old nonlinear handler is disconnected before the new one is stored, so at most one
-	    // is connected to this task. Setting null only disconnects.
+	    // is connected to this task. Setting null only disconnects; a refused handler is not kept.
 	    if (nlCB != null)
 		nlCB._disconnect();
+	    nlCB = null;
+	    if (value != null) 
+		value._connect(this);
 	    nlCB = value;
-	    if (nlCB != null) 
-		nlCB._connect(this);
 	}
     }
     
@@ -934,12 +959,14 @@ public sealed class EvnerelTask
     	if (strmCB[(int) which] != null)
     	    strmCB[(int) which]._disconnect();
     	// The old stream handler is disconnected before the new one is stored, so at most one
-    	// handler per stream stays connected to this task. Passing null only clears the slot.
-    	strmCB[(int) which] = s;
+    	// handler per stream stays connected to this task. Passing null only clears the slot, and
+    	// a refused handler is not kept.
+    	strmCB[(int) which] = null;
     	// Stream handlers get the stream key along with the task, because one object type serves
     	// every stream and has to know which one it is bound to.
-    	if (strmCB[(int) which] != null)
-    	    strmCB[(int) which]._connect(this,which);
+    	if (s != null)
+    	    s._connect(this,which);
+    	strmCB[(int) which] = s;
     }
 
     //----------------------------

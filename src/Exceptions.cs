@@ -1,12 +1,17 @@
 namespace evnerel
 {
   /// <summary>
-  /// Base of the argument and callback exceptions in CallbackHandlers.cs.
+  /// Base of the argument and callback exceptions in CallbackHandlers.cs and of the older API's
+  /// EvnerelError and EvnerelWarning, whose result code Code gives back. The forms without a code
+  /// give err_cs_internal, the code the older callbacks return for any other exception.
   /// </summary>
   public class EvnerelException : System.Exception
   {
+    private reskeye code = reskeye.err_cs_internal;
     public EvnerelException() { }
     public EvnerelException(string msg) : base(msg) { }
+    public EvnerelException(reskeye code) : base(code.ToString()) { this.code = code; }
+    public reskeye Code { get { return code; } }
   }
 
   /// <summary>
