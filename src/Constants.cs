@@ -116,6 +116,16 @@ namespace evnerel
         write_lp_line_width, write_mps_format, write_mps_int, write_sol_barvariables, write_sol_constraints,
         write_sol_head, write_sol_ignore_invalid_names, write_sol_variables
     }
+    /// <summary>
+    /// String parameters, in the order of the older sparkeye.
+    /// </summary>
+    public enum sparam
+    {
+        data_file_name, param_read_file_name, param_write_file_name, param_comment_sign, debug_file_name, bas_sol_file_name,
+        itr_sol_file_name, int_sol_file_name, sol_filter_xc_low, sol_filter_xc_upr, sol_filter_xx_low, sol_filter_xx_upr,
+        read_mps_obj_name, read_mps_ran_name, read_mps_rhs_name, read_mps_bou_name, stat_file_name, stat_name, stat_key,
+        write_lp_gen_var_name
+    }
     public enum dparam
     {
         ana_sol_infeas_tol, basis_rel_tol_s, basis_tol_s, basis_tol_x, data_sym_mat_tol, data_sym_mat_tol_huge,

@@ -1,0 +1,140 @@
+/* Task part of the stand-in for the native optimisation library: creation, cloning, deletion,
+   the last error, the response function and the task streams. */
+#include <stdarg.h>
+#include <stdlib.h>
+#include <string.h>
+#include "task.h"
+
+#define NVEC(t) (sizeof (t)->v / sizeof(vec))
+
+void vec_resize(vec *v, int64_t n)
+{
+  if (n > v->cap) {
+    int64_t cap = v->cap ? v->cap : 4;
+    while (cap < n) cap *= 2;
+    v->p = realloc(v->p, cap * v->size);
+    memset((char *)v->p + v->cap * v->size, 0, (cap - v->cap) * v->size);
+    v->cap = cap;
+  }
+  if (v->strs)
+    for (int64_t k = n; k < v->n; k++) { free(AT(*v, char *, k)); AT(*v, char *, k) = NULL; }
+  else if (n < v->n)
+    memset((char *)v->p + n * v->size, 0, (v->n - n) * v->size);
+  v->n = n;
+}
+
+static void vec_copy(vec *dst, const vec *src)
+{
+  *dst = (vec){ .size = src->size, .strs = src->strs };
+  vec_resize(dst, src->n);
+  if (src->n) memcpy(dst->p, src->p, src->n * src->size);
+  if (src->strs)
+    for (int64_t k = 0; k < src->n; k++)
+      if (AT(*src, char *, k)) AT(*dst, char *, k) = strdup(AT(*src, char *, k));
+}
+
+int32_t task_fail(task *t, int32_t r, const char *fmt, ...)
+{
+  char buf[1024];
+  va_list ap;
+  va_start(ap, fmt);
+  vsnprintf(buf, sizeof buf, fmt, ap);
+  va_end(ap);
+  t->lastres = r;
+  free(t->lastmsg);
+  t->lastmsg = strdup(buf);
+  return t->respfunc ? t->respfunc(t->resphandle, r, buf) : r;
+}
+
+void task_msg(task *t, int32_t which, const char *fmt, ...)
+{
+  char buf[4096];
+  va_list ap;
+  if (!t->func[which]) return;
+  va_start(ap, fmt);
+  vsnprintf(buf, sizeof buf, fmt, ap);
+  va_end(ap);
+  t->func[which](t->handle[which], buf);
+}
+
+static task *task_new(void)
+{
+  task *t = calloc(1, sizeof(task));
+  t->v.objname = VEC(char);
+  return t;
+}
+
+int32_t MSK_XX_maketask(void *env, int32_t maxnumcon, int32_t maxnumvar, void **out)
+{
+  (void)env; (void)maxnumcon; (void)maxnumvar;
+  *out = task_new();
+  return RES_OK;
+}
+
+int32_t MSK_XX_clonetask(void *h, void **out)
+{
+  task *t = h, *c = calloc(1, sizeof(task));
+  c->s = t->s;
+  for (size_t k = 0; k < NVEC(t); k++) vec_copy(&((vec *)&c->v)[k], &((vec *)&t->v)[k]);
+  *out = c;
+  return RES_OK;
+}
+
+int32_t MSK_XX_deletetask(void **h)
+{
+  task *t = *h;
+  if (t) {
+    for (size_t k = 0; k < NVEC(t); k++) { vec_resize(&((vec *)&t->v)[k], 0); free(((vec *)&t->v)[k].p); }
+    free(t->lastmsg);
+    free(t);
+  }
+  *h = NULL;
+  return RES_OK;
+}
+
+int32_t MSK_XX_getlasterror64(void *h, int32_t *lastres, uint64_t sizelastmsg, uint64_t *lastmsglen, char *lastmsg)
+{
+  task *t = h;
+  if (!t) return RES_ERR_IN_ARGUMENT;
+  const char *m = t->lastmsg ? t->lastmsg : "";
+  *lastres = t->lastres;
+  *lastmsglen = strlen(m);
+  if (lastmsg && sizelastmsg) {
+    size_t k = strlen(m) < sizelastmsg - 1 ? strlen(m) : sizelastmsg - 1;
+    memcpy(lastmsg, m, k);
+    lastmsg[k] = 0;
+  }
+  return RES_OK;
+}
+
+int32_t MSK_XX_linkfunctotaskstream(void *h, int32_t which, void *handle, stream_fn func)
+{
+  task *t = h;
+  t->func[which] = func;
+  t->handle[which] = handle;
+  return RES_OK;
+}
+
+int32_t MSK_XX_unlinkfuncfromtaskstream(void *h, int32_t which)
+{
+  task *t = h;
+  t->func[which] = NULL;
+  t->handle[which] = NULL;
+  return RES_OK;
+}
+
+int32_t MSK_XX_putresponsefunc(void *h, response_fn func, void *handle)
+{
+  task *t = h;
+  t->respfunc = func;
+  t->resphandle = handle;
+  return RES_OK;
+}
+
+int32_t MSK_XX_putcallbackfunc(void *h, progress_fn func, void *handle)
+{
+  task *t = h;
+  t->cbfunc = func;
+  t->cbhandle = handle;
+  return RES_OK;
+}
