@@ -116,7 +116,7 @@ namespace evnerel
 
     private rescode _responseCB_wrap(rescode r, string msg)
     {
-      return rescode.ok;
+      return response_obj != null ? response_obj.responseCB(r, msg) : r;
     }
 
     /// <summary>

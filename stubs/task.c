@@ -43,7 +43,32 @@ int32_t task_fail(task *t, int32_t r, const char *fmt, ...)
   t->lastres = r;
   free(t->lastmsg);
   t->lastmsg = strdup(buf);
-  return t->respfunc ? t->respfunc(t->resphandle, r, buf) : r;
+  return t->ans = t->respfunc ? t->respfunc(t->resphandle, r, buf) : r;
+}
+
+int chk_range(task *t, const char *fn, const char *what, int64_t first, int64_t last, int64_t n)
+{
+  if (first >= 0 && first <= last && last <= n) return 0;
+  int32_t r = first < 0 ? RES_ERR_INDEX_IS_TOO_SMALL : RES_ERR_INDEX_IS_TOO_LARGE;
+  if (last == first + 1)
+    task_fail(t, r, "%s: %s index %lld is out of range [0,%lld).", fn, what, (long long)first, (long long)n);
+  else
+    task_fail(t, r, "%s: %s range [%lld,%lld) is out of range [0,%lld).", fn, what, (long long)first, (long long)last, (long long)n);
+  return 1;
+}
+
+int chk_list(task *t, const char *fn, const char *what, int64_t num, const int32_t *sub, int64_t n)
+{
+  for (int64_t k = 0; k < num; k++)
+    if (chk_range(t, fn, what, sub[k], sub[k] + 1, n)) return 1;
+  return 0;
+}
+
+int chk_append(task *t, const char *fn, int64_t num)
+{
+  if (num >= 0) return 0;
+  task_fail(t, RES_ERR_NEGATIVE_APPEND, "%s: cannot append %lld items.", fn, (long long)num);
+  return 1;
 }
 
 void task_msg(task *t, int32_t which, const char *fmt, ...)
@@ -57,17 +82,22 @@ void task_msg(task *t, int32_t which, const char *fmt, ...)
   t->func[which](t->handle[which], buf);
 }
 
-static task *task_new(void)
-{
-  task *t = calloc(1, sizeof(task));
-  t->v.objname = VEC(char);
-  return t;
-}
-
 int32_t MSK_XX_maketask(void *env, int32_t maxnumcon, int32_t maxnumvar, void **out)
 {
-  (void)env; (void)maxnumcon; (void)maxnumvar;
-  *out = task_new();
+  task *t = calloc(1, sizeof(task));
+  (void)env;
+  t->s.maxnum[MAX_CON] = maxnumcon;
+  t->s.maxnum[MAX_VAR] = maxnumvar;
+  t->v.conbk = t->v.varbk = VEC(int32_t);
+  t->v.conbl = t->v.conbu = t->v.varbl = t->v.varbu = t->v.c = t->v.dpar = VEC(double);
+  t->v.conname = t->v.spar = STRVEC;
+  t->v.a = VEC(aent);
+  t->v.objname = VEC(char);
+  t->v.ipar = VEC(int64_t);
+  vec_resize(&t->v.ipar, param_count(0));
+  vec_resize(&t->v.dpar, param_count(1));
+  vec_resize(&t->v.spar, param_count(2));
+  *out = t;
   return RES_OK;
 }
 
