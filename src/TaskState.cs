@@ -61,7 +61,7 @@ namespace evnerel
       handle_res(MSK_XX_putaij(native_task, i, j, aij));
     }
 
-    /* Puts the tolerance below which a coefficient of A is treated as zero. */
+    /* Puts the tolerance at or below which a coefficient of A put afterwards is treated as zero. */
     public void putatruncatetol(double tolzero)
     {
       handle_res(MSK_XX_putatruncatetol(native_task, tolzero));
