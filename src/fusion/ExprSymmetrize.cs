@@ -84,9 +84,10 @@ namespace evnerel.fusion
       long[]   ws_i64 = ws.I64;
       double[] ws_f64 = ws.F64;
           
-      for (int i = 0; i < nd; ++i)
-        if (ws_i32[shape_base+i] > maxdim)
-          maxdim = ws_i32[shape_base+i];
+      // The largest extent a radix pass below sorts on: Dim0, or the product of the dimensions
+      // before Dim0 or between the two.
+      for (int i = 0, blk = 1; i < Dim1; ++i)
+        maxdim = Math.Max(maxdim, blk = (i == Dim0 || i == Dim0+1 ? 1 : blk) * ws_i32[shape_base+i]);
 
       // Scratch on xs: two permutations of element positions, a counting-sort histogram of
       // maxdim+1 slots, and the transposed sparsity keys.
@@ -164,9 +165,7 @@ namespace evnerel.fusion
                      (int)(tempsp_ptr+ws_i64[sp_base+xs_i32[srcsp+j]]/sd % ss + 1)
                      ] ++;
 
-            // The prefix sum runs up to ssize[3]; this equals ss for blocks 1 and 3 because the
-            // two symmetric extents match.
-            for (int j=0; j < ssize[3]; ++j)
+            for (int j=0; j < ss; ++j)
               xs_i32[tempsp_ptr+j+1] += xs_i32[tempsp_ptr+j];
 
             for (int j=0; j<nelem; ++j)

@@ -232,17 +232,17 @@ namespace evnerel.fusion
         int n = indexes.Length;
         // Offset is built by a Horner-style fold over the dimensions; this is the offset used to
         // look up Nidxs in the dense case and Sp in the sparse case.
-        long offset = indexes[n - 1];
+        long offset = indexes[0];
         for (int i = (1); i < n; ++i)
-          offset = offset * Shape[n - i] + indexes[n - i - 1];
+          offset = offset * Shape[i] + indexes[i];
         return new ParameterImpl(this.Model, new int[0], null, new int[] { Nidxs[(int)offset] });
       }
       else
       {
         int n = indexes.Length;
-        long offset = indexes[n - 1];
+        long offset = indexes[0];
         for (int i = (1); i < n; ++i)
-          offset = offset * Shape[n - i] + indexes[n - i - 1];
+          offset = offset * Shape[i] + indexes[i];
 
         int k;
         // Linear scan for the first stored offset not below the target; Sp is expected sorted
