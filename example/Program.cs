@@ -1,7 +1,9 @@
 using System;
 using evnerel;
+using evnerel.fusion;
 
-/* The library's start: an environment whose log stream prints, its introduction and its version. */
+/* The library's start: an environment whose log stream prints, its introduction and its version;
+   then a model with a variable and a parameter, and the frame of one evaluated expression. */
 class Program
 {
   static void Main()
@@ -11,5 +13,19 @@ class Program
     env.echointro(1);
     (int major, int minor, int revision) = Env.getversion();
     Console.WriteLine("Version {0}.{1}.{2}", major, minor, revision);
+
+    Model M = new Model();
+    Variable x = M.Variable(2, 3);
+    Parameter p = M.Parameter(2, 3);
+    p.SetValue(new double[] { 1, 0, 2, 0, 3, 0 });
+    Expression e = new ExprSymmetrize(0, 1, new ExprCrossDot(Matrix.Dense(2, 3, p.GetValue()), x));
+    WorkStack rs = new WorkStack(), ws = new WorkStack(), xs = new WorkStack();
+    e.Recursive_eval(rs, ws, xs, false);
+    rs.Peek_expr();
+    evnerel.fusion.Debug.O().P(e.ToString()).Lf()
+      .P("shape ").P(rs.I32[rs.Shape_base..(rs.Shape_base + rs.Nd)]).P(rs.Hassp ? " sparse" : " dense").Lf()
+      .P("ptr   ").P(rs.I32[rs.Ptr_base..(rs.Ptr_base + rs.Nelem + 1)]).Lf()
+      .P("nidxs ").P(rs.I64[rs.Nidxs_base..(rs.Nidxs_base + rs.Nnz)]).Lf()
+      .P("cof   ").P(rs.F64[rs.Cof_base..(rs.Cof_base + rs.Nnz)]).Lf();
   }
 }
