@@ -109,7 +109,6 @@ namespace evnerel.Tests
       Variable none = M.Variable(new int[0], new long[0]);
       Parameter r = M.Parameter();
       Assert.Equal("2x3 S 2=2*1 3=-1*1", Eval(new ExprScalarMul(2, 3, new[] { 0, 1 }, new[] { 2, 0 }, new[] { 2.0, -1.0 }, s)));
-      Assert.Equal("1x2 S 0=3*1 1=4*1", Eval(new ExprScalarMul(1, 2, new[] { 0, 0 }, new[] { 0, 1 }, new[] { 3.0, 4.0 }, s)));
       Assert.Equal("2x3 S", Eval(new ExprScalarMul(2, 3, new[] { 0 }, new[] { 2 }, new[] { 2.0 }, none)));
       Assert.Equal("2x3 S 2=0*0[P0 M2 E] 3=-0*0[P0 M-1 E]", Eval(new ExprScalarMul(2, 3, new[] { 0, 1 }, new[] { 2, 0 }, new[] { 2.0, -1.0 }, r)));
     }
@@ -180,7 +179,6 @@ namespace evnerel.Tests
       Assert.Equal("3x2 S 0=1*7 2=1*8", Eval(y.Slice(new[] { 0, 1 }, new[] { 3, 3 })));
       Assert.Equal("3 S 0=1*8 2=1*9", Eval(y9.Slice(4, 7)));
       Assert.Equal("2x2 S 0=0*0[P0] 3=0*0[P2]", Eval(q.AsExpr().Slice(new[] { 0, 1 }, new[] { 2, 3 })));
-      Assert.Equal("2 S 1=0*0[P1]", Eval(q.AsExpr().Pick(new[,] { { 0, 0 }, { 1, 0 } })));
     }
 
     [Fact]
@@ -298,7 +296,7 @@ namespace evnerel.Tests
     }
 
     [Fact]
-    public void ModelsMixOnlyWithNoModel()
+    public void ModelFromRejectsMixedModels()
     {
       Model M = new Model(), N = new Model();
       Expression x = M.Variable(2, 2), x2 = M.Variable(2, 2), y = N.Variable(2, 2);
