@@ -1,6 +1,9 @@
 using System.Text;
 using evnerel;
 
+// The fusion Debug test redirects the console, which other tests write to.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace evnerel.Tests
 {
   /* A stream handler that keeps what it receives. */
