@@ -8,7 +8,11 @@ namespace evnerel
     public enum rescode
     {
         ok = 0,
-        err_license = 1000, err_file_open = 1052, err_in_argument = 1200,
+        err_license = 1000, err_file_open = 1052, err_file_write = 1054, err_in_argument = 1200,
+        err_index_is_too_small = 1203, err_index_is_too_large = 1204, err_param_name = 1205, err_param_value_str = 1217,
+        err_maxnumcon = 1240, err_maxnumvar = 1241, err_maxnumanz = 1242, err_too_small_maxnumanz = 1252,
+        err_negative_append = 1264,
+        err_nonconvex = 1291,
         err_api_internal = 3005,
         trm_user_callback = 4007
     }
@@ -115,6 +119,16 @@ namespace evnerel
         write_int_variables, write_json_indentation, write_lp_full_obj, write_lp_ignore_free_constraints,
         write_lp_line_width, write_mps_format, write_mps_int, write_sol_barvariables, write_sol_constraints,
         write_sol_head, write_sol_ignore_invalid_names, write_sol_variables
+    }
+    /// <summary>
+    /// String parameters, in the order of the older sparkeye.
+    /// </summary>
+    public enum sparam
+    {
+        data_file_name, param_read_file_name, param_write_file_name, param_comment_sign, debug_file_name, bas_sol_file_name,
+        itr_sol_file_name, int_sol_file_name, sol_filter_xc_low, sol_filter_xc_upr, sol_filter_xx_low, sol_filter_xx_upr,
+        read_mps_obj_name, read_mps_ran_name, read_mps_rhs_name, read_mps_bou_name, stat_file_name, stat_name, stat_key,
+        write_lp_gen_var_name
     }
     public enum dparam
     {
