@@ -36,14 +36,62 @@ typedef struct task {
   struct {
     int32_t sense;
     double cfix, tolzero;
+    /* Solution slots (soltype order itr, bas, itg): nonzero once a put has defined the slot; see
+       chk_sol. */
+    int32_t soldef[3];
   } s;
   /* Array problem data: every member is a vec, deep-copied by clonetask and freed by deletetask.
      Later parts (quadratic terms, cones, domains, AFEs, ACCs, DJCs, semidefinite and solution
      data) add their vecs here. */
   struct {
     vec objname;
+    /* Quadratic, conic, affine and semidefinite data (taskdata.c). Sorted vecs are kept in key
+       order without duplicates. The pools (conesub, domalpha, barterm, symment, djc*) only grow:
+       putcone, putdjc and the bar puts write a fresh slice at the end and point their item at it,
+       so a replaced slice stays unused. All of it is deep-copied by clonetask (vec_copy) and freed
+       by deletetask like the vecs above; nothing in it points outside the task. */
+    vec qobj;               /* qent with k = -1, sorted by (i, j): lower triangle of Q^o (i >= j) */
+    vec qcon;               /* qent sorted by (k, i, j): lower triangles of the Q^k */
+    vec cone, conesub, conename;  /* per cone: cone, members int32_t (variable indexes), string */
+    vec dom, domalpha, domname;   /* per domain: dom, alpha double, string */
+    vec afeg;               /* per AFE: g, double; the number of AFEs is afeg.n */
+    vec afef;               /* fent sorted by (i, j): the nonzeros of F */
+    vec barf;               /* barent sorted by (i = AFE, j = barvar): the nonzero entries of barF */
+    vec acc, accafe, accb, accname;  /* per ACC: acc, string; per ACC row: AFE int64_t, b double */
+    vec djc, djcdom, djcafe, djcb, djcterm, djcname;  /* per DJC: djc, string; pools: domain
+                               int64_t, AFE int64_t, b double, term size int64_t */
+    vec bardim, barvarname;  /* per barvar: dimension int32_t, string */
+    vec symmat, symment;     /* per symmetric matrix: symmat; pool of ment (lower triangle) */
+    vec barterm;             /* pool of barterm for barf, barc and bara */
+    vec barc;                /* barent sorted by j (i = 0): barC_j */
+    vec bara;                /* barent sorted by (i = constraint, j = barvar): barA_ij */
+    vec barx[3], bars[3];    /* per solution slot: every barvar's packed lower triangle, double,
+                               column by column, barvar j from barvar_off(t, j); always sized */
   } v;
 } task;
+
+/* Items of the quadratic, conic, affine and semidefinite data (see the vecs above). */
+typedef struct qent { int32_t k, i, j; double v; } qent;             /* Q^k_ij (k = -1: Q^o) */
+typedef struct cone { int32_t ct; double par; int64_t ptr, n; } cone;  /* conetype, parameter,
+                                                                         members conesub[ptr, ptr+n) */
+typedef struct dom { int32_t type; int64_t n, nleft, ptr; } dom;     /* DOM_*, dimension; power
+                                                  cones: alpha = domalpha[ptr, ptr+nleft), as given */
+typedef struct fent { int64_t i; int32_t j; double v; } fent;        /* F_ij: AFE i, variable j */
+typedef struct barterm { int64_t mat; double w; } barterm;          /* w times symmetric matrix mat */
+typedef struct barent { int64_t i; int32_t j; int64_t ptr, n; } barent;  /* the sum of
+                                                                   barterm[ptr, ptr+n) */
+typedef struct ment { int32_t i, j; double v; } ment;               /* entry of a symmetric
+                                                                       matrix, i >= j */
+typedef struct symmat { int32_t dim; int64_t ptr, nz; } symmat;     /* entries symment[ptr, ptr+nz) */
+typedef struct acc { int64_t dom, ptr; } acc;   /* domain; its dom.n rows are accafe/accb[ptr, ...) */
+typedef struct djc { int64_t dom, ndom, afe, nafe, term, nterm; } djc;  /* slices of the pools:
+   domains djcdom[dom, dom+ndom), rows djcafe/djcb[afe, afe+nafe), term sizes djcterm[term,
+   term+nterm); term t takes the next djcterm[..] domains, each domain the next dom.n rows. A new
+   DJC is all zero: no terms. */
+
+/* domaintype values (as String_to_domaintype_value in src/parameters.5.2.cs). */
+enum { DOM_R, DOM_RZERO, DOM_RPLUS, DOM_RMINUS, DOM_QUAD, DOM_RQUAD, DOM_PEXP, DOM_DEXP, DOM_PPOW,
+       DOM_DPOW, DOM_PGEO, DOM_DGEO };
 
 /* Element size of a vec of type T, and of a vec of owned strings. */
 #define VEC(T) ((vec){ .size = sizeof(T) })
@@ -56,6 +104,14 @@ void vec_resize(vec *v, int64_t n);
 /* Records r and its message as the task's last error, hands them to the response function when one
    is set and returns its answer (r without one). */
 int32_t task_fail(task *t, int32_t r, const char *fmt, ...);
+/* Sets the element sizes of the vecs of taskdata.c in a new task. */
+void taskdata_init(task *t);
+/* Offset of barvar j's packed triangle in barx/bars; j = number of barvars gives the total. */
+int64_t barvar_off(const task *t, int64_t j);
+/* Checks whichsol (fails and returns 1 when out of range); with put set it defines the slot,
+   otherwise an undefined slot fails with RES_ERR_UNDEF_SOLUTION. 0 when it passes. */
+int chk_sol(task *t, const char *fn, int32_t whichsol, int put);
+
 /* Writes a formatted message to a task stream; nothing when none is linked. */
 void task_msg(task *t, int32_t which, const char *fmt, ...);
 
