@@ -11,7 +11,7 @@ namespace evnerel
         err_license = 1000, err_file_open = 1052, err_file_write = 1054, err_in_argument = 1200,
         err_index_is_too_small = 1203, err_index_is_too_large = 1204, err_param_name = 1205, err_param_value_str = 1217,
         err_maxnumcon = 1240, err_maxnumvar = 1241, err_maxnumanz = 1242, err_too_small_maxnumanz = 1252,
-        err_negative_append = 1264,
+        err_negative_append = 1264, err_undef_solution = 1265,
         err_api_internal = 3005,
         trm_user_callback = 4007
     }

@@ -105,6 +105,7 @@ static const struct { int32_t code; const char *name, *text; } codes[] = {
   { RES_ERR_MAXNUMANZ, "MSK_RES_ERR_MAXNUMANZ", "The maximum number of nonzeros in A is below the number of nonzeros." },
   { RES_ERR_TOO_SMALL_MAXNUMANZ, "MSK_RES_ERR_TOO_SMALL_MAXNUMANZ", "The maximum number of nonzeros is below the number of nonzeros to return." },
   { RES_ERR_NEGATIVE_APPEND, "MSK_RES_ERR_NEGATIVE_APPEND", "A negative number of items cannot be appended." },
+  { RES_ERR_UNDEF_SOLUTION, "MSK_RES_ERR_UNDEF_SOLUTION", "The requested solution is not defined." },
   { RES_ERR_API_INTERNAL, "MSK_RES_ERR_API_INTERNAL", "An internal error occurred in the API." },
   { RES_TRM_USER_CALLBACK, "MSK_RES_TRM_USER_CALLBACK", "The optimizer terminated due to the return of the user-defined callback function." },
 };
