@@ -56,6 +56,7 @@ static int64_t push(vec *v, const void *src, int64_t n)
 /* Removes elements [a, b) of v. */
 static void cut(vec *v, int64_t a, int64_t b)
 {
+  if (b == a) return;
   memmove(EL(v, a), EL(v, b), (v->n - b) * v->size);
   vec_resize(v, v->n - (b - a));
 }
@@ -312,19 +313,17 @@ int32_t MSK_XX_putcone(task *t, int32_t k, int32_t ct, double par, int32_t n, co
 
 int32_t MSK_XX_getnumcone(task *t, int32_t *num) { *num = t->v.cone.n; return RES_OK; }
 
-int32_t MSK_XX_getcone(task *t, int32_t k, int32_t *ct, double *par, int32_t *n, int32_t *sub)
+static int32_t cone_get(task *t, const char *fn, int32_t k, int32_t *ct, double *par, int32_t *n, int32_t *sub)
 {
-  CHK(chk_range(t, "getcone", "cone", k, k + 1, t->v.cone.n));
+  CHK(chk_range(t, fn, "cone", k, k + 1, t->v.cone.n));
   const cone *c = &AT(t->v.cone, cone, k);
   *ct = c->ct; *par = c->par; *n = c->n;
   if (sub) memcpy(sub, &AT(t->v.conesub, int32_t, c->ptr), c->n * sizeof(int32_t));
   return RES_OK;
 }
 
-int32_t MSK_XX_getconeinfo(task *t, int32_t k, int32_t *ct, double *par, int32_t *n)
-{
-  return MSK_XX_getcone(t, k, ct, par, n, NULL);
-}
+int32_t MSK_XX_getcone(task *t, int32_t k, int32_t *ct, double *par, int32_t *n, int32_t *sub) { return cone_get(t, "getcone", k, ct, par, n, sub); }
+int32_t MSK_XX_getconeinfo(task *t, int32_t k, int32_t *ct, double *par, int32_t *n) { return cone_get(t, "getconeinfo", k, ct, par, n, NULL); }
 
 int32_t MSK_XX_putconename(task *t, int32_t k, const char *name) { return name_put(t, "putconename", "cone", &t->v.conename, k, name); }
 int32_t MSK_XX_getconenamelen(task *t, int32_t k, int32_t *len) { return name_get(t, "getconenamelen", "cone", &t->v.conename, k, len, 0, NULL); }
