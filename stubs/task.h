@@ -55,7 +55,7 @@ typedef struct task {
   } s;
   /* Array problem data: every member is a vec, deep-copied by clonetask and freed by deletetask.
      Later parts (quadratic terms, cones, domains, AFEs, ACCs, DJCs, semidefinite and solution
-     data) add their vecs here and set their element sizes in task_new. */
+     data) add their vecs here and set their element sizes in maketask. */
   struct {
     vec conbk, conbl, conbu, conname;   /* per constraint: int32_t, double, double, string */
     vec varbk, varbl, varbu, c;         /* per variable: int32_t, double, double, double */
