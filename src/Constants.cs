@@ -9,6 +9,7 @@ namespace evnerel
     {
         ok = 0,
         err_license = 1000, err_file_open = 1052, err_in_argument = 1200,
+        err_whichsol = 1236, err_undef_solution = 1265,
         err_api_internal = 3005,
         trm_user_callback = 4007
     }

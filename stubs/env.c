@@ -95,6 +95,8 @@ static const struct { int32_t code; const char *name, *text; } codes[] = {
   { RES_ERR_LICENSE, "MSK_RES_ERR_LICENSE", "Invalid license." },
   { RES_ERR_FILE_OPEN, "MSK_RES_ERR_FILE_OPEN", "An error occurred while opening a file." },
   { RES_ERR_IN_ARGUMENT, "MSK_RES_ERR_IN_ARGUMENT", "A function argument is incorrect." },
+  { RES_ERR_WHICHSOL, "MSK_RES_ERR_WHICHSOL", "The solution type is invalid." },
+  { RES_ERR_UNDEF_SOLUTION, "MSK_RES_ERR_UNDEF_SOLUTION", "The requested solution is not defined." },
   { RES_ERR_API_INTERNAL, "MSK_RES_ERR_API_INTERNAL", "An internal error occurred in the API." },
   { RES_TRM_USER_CALLBACK, "MSK_RES_TRM_USER_CALLBACK", "The optimizer terminated due to the return of the user-defined callback function." },
 };
@@ -159,3 +161,13 @@ int32_t MSK_XX_putlicensepath(void *h, const char *path)
 
 int32_t MSK_XX_putlicensewait(void *h, int32_t licwait) { env_of(h)->licwait = licwait; return RES_OK; }
 int32_t MSK_XX_putlicensedebug(void *h, int32_t licdebug) { env_of(h)->licdebug = licdebug; return RES_OK; }
+
+/* optimizebatch: the licence check refuses every task, so each task's termination and result codes
+   are the licence code and no task is touched. */
+int32_t MSK_XX_optimizebatch(void *h, int32_t israce, double maxtime, int32_t numthreads, int64_t numtask,
+                             void **task, int32_t *trmcode, int32_t *rcode)
+{
+  (void)israce; (void)maxtime; (void)numthreads; (void)task;
+  for (int64_t k = 0; k < numtask; k++) trmcode[k] = rcode[k] = refuse(env_of(h), "optimizebatch");
+  return RES_OK;
+}

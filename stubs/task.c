@@ -61,6 +61,7 @@ static task *task_new(void)
 {
   task *t = calloc(1, sizeof(task));
   t->v.objname = VEC(char);
+  sol_init(t);
   return t;
 }
 

@@ -42,6 +42,12 @@ typedef struct task {
      data) add their vecs here. */
   struct {
     vec objname;
+    /* Solutions (solution.c), one per soltype: itr, bas, itg. sta holds the problem and solution
+       status (int32_t) once the solution is defined, and is empty before; the other vecs are
+       sized to the task's current counts each time the solution is used: skc, xc, y, slc, suc
+       per constraint, skx, xx, slx, sux, snx per variable, skn per cone (int32_t keys, double
+       values), doty per ACC row. */
+    struct sol { vec sta, skc, skx, skn, xc, xx, y, slc, suc, slx, sux, snx, doty; } sol[3];
   } v;
 } task;
 
@@ -56,6 +62,8 @@ void vec_resize(vec *v, int64_t n);
 /* Records r and its message as the task's last error, hands them to the response function when one
    is set and returns its answer (r without one). */
 int32_t task_fail(task *t, int32_t r, const char *fmt, ...);
+/* Sets the element sizes of a new task's solution vecs (solution.c). */
+void sol_init(task *t);
 /* Writes a formatted message to a task stream; nothing when none is linked. */
 void task_msg(task *t, int32_t which, const char *fmt, ...);
 
