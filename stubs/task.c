@@ -93,6 +93,7 @@ int32_t MSK_XX_maketask(void *env, int32_t maxnumcon, int32_t maxnumvar, void **
   t->v.conname = t->v.spar = STRVEC;
   t->v.a = VEC(aent);
   t->v.objname = VEC(char);
+  taskdata_init(t);
   sol_init(t);
   t->v.ipar = VEC(int64_t);
   vec_resize(&t->v.ipar, param_count(0));
