@@ -2,7 +2,7 @@ using System;
 using evnerel;
 
 /* The library's start: an environment whose log stream prints, its introduction and its version;
-   then a small task and the analysis of its problem. */
+   then a small task and the analysis of its problem, and a solution put into it and read back. */
 class Program
 {
   static void Main()
@@ -25,5 +25,9 @@ class Program
     task.putaij(1, 2, 3);
     task.putcj(2, 1);
     task.analyzeproblem(streamtype.log);
+
+    task.putsolution(soltype.bas, null, null, null, new[] { 5.0, 4 }, new[] { 3.0, 1, 1 }, null, null, null, null, null, null);
+    Console.WriteLine("Primal objective {0}", task.getprimalobj(soltype.bas));
+    Console.WriteLine("Constraint violations {0}", string.Join(" ", task.getpviolcon(soltype.bas, new[] { 0, 1 })));
   }
 }

@@ -84,18 +84,36 @@ namespace evnerel.Tests
       Assert.Throws<Error>(() => t.getsolsta(soltype.itr));
     }
 
-    [Fact]
-    public void PrimalObjectiveIsConstantPlusLinearTerm()
+    /* Solved() with one 2 x 2 barvar, X = [[1, 2], [2, 1]] (eigenvalues -1 and 3) and
+       S = [[1, 0], [0, -3]]. */
+    static Task SolvedWithBarvar()
     {
-      using Task t = Solved();
+      Task t = Solved();
+      t.appendbarvars(new[] { 2 });
+      t.putbarxj(soltype.bas, 0, new[] { 1.0, 2, 1 });
+      t.putbarsj(soltype.bas, 0, new[] { 1.0, 0, -3 });
+      return t;
+    }
+
+    [Fact]
+    public void PrimalObjectiveAddsQuadraticAndSemidefiniteTerms()
+    {
+      using Task t = SolvedWithBarvar();
       Assert.Equal(0.5 + 1 - 2 + 6, t.getprimalobj(soltype.bas));
+      // 1/2 x'Qx with Q10 = Q01 = 2 and Q22 = 1 is 2 x0 x1 + x2^2 / 2 = 4 + 4.5; barC_0 = 0.5 M with
+      // M10 = M01 = 1 gives 0.5 <M, X> = 0.5 (2 + 2).
+      t.putqobjij(1, 0, 2);
+      t.putqobjij(2, 2, 1);
+      t.appendsparsesymmat(2, new[] { 1 }, new[] { 0 }, new[] { 1.0 }, out long m);
+      t.putbarcj(0, new[] { m }, new[] { 0.5 });
+      Assert.Equal(5.5 + 8.5 + 2, t.getprimalobj(soltype.bas));
     }
 
     [Fact]
     public void PrimalNormsAreLargestMagnitudes()
     {
-      using Task t = Solved();
-      Assert.Equal((5.0, 3.0, 0.0), t.getprimalsolutionnorms(soltype.bas));
+      using Task t = SolvedWithBarvar();
+      Assert.Equal((5.0, 3.0, 2.0), t.getprimalsolutionnorms(soltype.bas));
     }
 
     [Fact]
@@ -122,6 +140,67 @@ namespace evnerel.Tests
     }
 
     [Fact]
+    public void BarvarViolationIsMinusSmallestEigenvalue()
+    {
+      using Task t = SolvedWithBarvar();
+      Assert.Equal(1, t.getpviolbarvar(soltype.bas, new[] { 0 })[0], 12);
+      var info = t.getsolutioninfo(soltype.bas);
+      Assert.Equal((1.0, 3.0), (Math.Round(info.Item4, 12), Math.Round(info.Item10, 12)));
+    }
+
+    [Fact]
+    public void ConeViolationsInTheConeAndItsDual()
+    {
+      using Task t = Solved();
+      t.appendcone(conetype.quad, 0, new[] { 0, 1 });
+      t.appendcone(conetype.rquad, 0, new[] { 0, 1, 2 });
+      // x = (1, 2, 3): |2| - 1 for the first; 3^2 - 2 * 1 * 2 for the second. snx on the second
+      // cone's members is (0, 0, 0.5): 0.25 outside the (self-dual) cone.
+      Assert.Equal(new[] { 5.0, 1 }, t.getpviolcones(soltype.bas, new[] { 1, 0 }));
+      var info = t.getsolutioninfo(soltype.bas);
+      Assert.Equal((5.0, 0.25), (info.Item5, info.Item11));
+      Assert.Equal(2, t.getsolution(soltype.bas).Item5.Length);
+    }
+
+    /* Solved() with two AFEs (F = 0, g = 0), an ACC (0 - 1, 0 + 2) in rplus, one (0 + 3, 0) in a
+       quadratic cone and a DJC whose terms are 0 - 2 in rzero or 0 - 5 in rplus; doty = (0.5, -1,
+       2, 1). */
+    static Task SolvedWithAffine()
+    {
+      Task t = Small();
+      t.appendafes(2);
+      long plus = t.appendrplusdomain(2), quad = t.appendquadraticconedomain(2);
+      t.appendacc(plus, new long[] { 0, 1 }, new[] { 1.0, -2 });
+      t.appendacc(quad, new long[] { 1, 0 }, new[] { -3.0, 0 });
+      t.appenddjcs(1);
+      t.putdjc(0, new[] { t.appendrzerodomain(1), t.appendrplusdomain(1) }, new long[] { 0, 1 }, new[] { 2.0, 5 }, new long[] { 1, 1 });
+      t.putsolutionnew(soltype.bas, skc, skx, null, xc, xx, y, slc, suc, slx, sux, snx, new[] { 0.5, -1, 2, 1 });
+      return t;
+    }
+
+    [Fact]
+    public void AccViolationIsThatOfAffineValueMinusB()
+    {
+      using Task t = SolvedWithAffine();
+      Assert.Equal(new[] { 0.0, 1 }, t.getpviolacc(soltype.bas, new long[] { 1, 0 }));
+    }
+
+    [Fact]
+    public void DjcViolationIsBestTermsWorstDomain()
+    {
+      using Task t = SolvedWithAffine();
+      Assert.Equal(new[] { 2.0 }, t.getpvioldjc(soltype.bas, new long[] { 0 }));
+    }
+
+    [Fact]
+    public void AccDualsReadBackPerAccAndWhole()
+    {
+      using Task t = SolvedWithAffine();
+      Assert.Equal(new[] { 2.0, 1 }, t.getaccdoty(soltype.bas, 1));
+      Assert.Equal(new[] { 0.5, -1, 2, 1 }, t.getaccdotys(soltype.bas));
+    }
+
+    [Fact]
     public void SolutionInfoGivesObjectivesAndLargestViolations()
     {
       using Task t = Solved();
@@ -133,10 +212,28 @@ namespace evnerel.Tests
     }
 
     [Fact]
+    public void SolutionInfoNewAddsAccAndDjcItems()
+    {
+      using Task t = SolvedWithAffine();
+      var (pobj, pcon, pvar, pbarvar, pcone, pacc, pdjc, pitg, dobj, dcon, dvar, dbarvar, dcone, dacc) = t.getsolutioninfonew(soltype.bas);
+      // dobj loses doty'(g - b) = 0.5 * -1 - 1 * 2 + 2 * 3 + 1 * 0; doty (0.5, -1) is 1 outside rplus.
+      Assert.Equal((5.5, 1.75, 3.0, 1.0, 2.0, 0.0), (pobj, pcon, pvar, pacc, pdjc, pitg));
+      Assert.Equal((-2.5 - 3.5, 0.25, 0.5, 1.0), (dobj, dcon, dvar, dacc));
+    }
+
+    [Fact]
     public void ProblemTypeFollowsContent()
     {
-      using Task t = Small();
+      using Task t = Small(), c = Small();
       Assert.Equal(problemtype.lo, t.getprobtype());
+      t.putqobjij(0, 0, 1);
+      Assert.Equal(problemtype.qo, t.getprobtype());
+      t.putqconk(1, new[] { 0 }, new[] { 0 }, new[] { 1.0 });
+      Assert.Equal(problemtype.qcqo, t.getprobtype());
+      t.appendbarvars(new[] { 1 });
+      Assert.Equal(problemtype.mixed, t.getprobtype());
+      c.appendcone(conetype.quad, 0, new[] { 0, 1 });
+      Assert.Equal(problemtype.conic, c.getprobtype());
     }
 
     [Fact]
