@@ -75,15 +75,10 @@ void sol_init(task *t)
 }
 
 /* The solution whichsol sized to the task's counts. One never put is defined when def is set, and
-   is an error otherwise; NULL after an error, with the answer in t->ans. */
+   is an error otherwise (chk_sol); NULL after an error, with the answer in t->ans. */
 static sol *sol_of(task *t, const char *fn, int32_t whichsol, int def)
 {
-  if (chk_range(t, fn, "solution", whichsol, whichsol + 1, NUM_SOL)) return NULL;
-  if (!t->s.soldef[whichsol] && !def) {
-    task_fail(t, RES_ERR_UNDEF_SOLUTION, "%s: solution %s is not defined.", fn, solname[whichsol]);
-    return NULL;
-  }
-  t->s.soldef[whichsol] = 1;
+  if (chk_sol(t, fn, whichsol, def)) return NULL;
   sol *p = &t->v.sol[whichsol];
   vec *const con[] = { &p->skc, &p->xc, &p->y, &p->slc, &p->suc };
   vec *const var[] = { &p->skx, &p->xx, &p->slx, &p->sux, &p->snx };

@@ -162,13 +162,15 @@ namespace evnerel.Tests
       Assert.Equal(2, t.getsolution(soltype.bas).Item5.Length);
     }
 
-    /* Solved() with two AFEs (F = 0, g = 0), an ACC (0 - 1, 0 + 2) in rplus, one (0 + 3, 0) in a
-       quadratic cone and a DJC whose terms are 0 - 2 in rzero or 0 - 5 in rplus; doty = (0.5, -1,
-       2, 1). */
+    /* Solved() with two AFEs, f = (x2, -1) = (3, -1), an ACC (3 - 1, -1 + 2) in rplus, one
+       (-1 + 3, 3 - 0) in a quadratic cone and a DJC whose terms are 3 - 2 in rzero or -1 - 5 in rplus;
+       doty = (0.5, -1, 2, 1). */
     static Task SolvedWithAffine()
     {
       Task t = Small();
       t.appendafes(2);
+      t.putafefentry(0, 2, 1);
+      t.putafeg(1, -1);
       long plus = t.appendrplusdomain(2), quad = t.appendquadraticconedomain(2);
       t.appendacc(plus, new long[] { 0, 1 }, new[] { 1.0, -2 });
       t.appendacc(quad, new long[] { 1, 0 }, new[] { -3.0, 0 });
@@ -182,14 +184,14 @@ namespace evnerel.Tests
     public void AccViolationIsThatOfAffineValueMinusB()
     {
       using Task t = SolvedWithAffine();
-      Assert.Equal(new[] { 0.0, 1 }, t.getpviolacc(soltype.bas, new long[] { 1, 0 }));
+      Assert.Equal(new[] { 1.0, 0 }, t.getpviolacc(soltype.bas, new long[] { 1, 0 }));
     }
 
     [Fact]
     public void DjcViolationIsBestTermsWorstDomain()
     {
       using Task t = SolvedWithAffine();
-      Assert.Equal(new[] { 2.0 }, t.getpvioldjc(soltype.bas, new long[] { 0 }));
+      Assert.Equal(new[] { 1.0 }, t.getpvioldjc(soltype.bas, new long[] { 0 }));
     }
 
     [Fact]
@@ -216,9 +218,10 @@ namespace evnerel.Tests
     {
       using Task t = SolvedWithAffine();
       var (pobj, pcon, pvar, pbarvar, pcone, pacc, pdjc, pitg, dobj, dcon, dvar, dbarvar, dcone, dacc) = t.getsolutioninfonew(soltype.bas);
-      // dobj loses doty'(g - b) = 0.5 * -1 - 1 * 2 + 2 * 3 + 1 * 0; doty (0.5, -1) is 1 outside rplus.
-      Assert.Equal((5.5, 1.75, 3.0, 1.0, 2.0, 0.0), (pobj, pcon, pvar, pacc, pdjc, pitg));
-      Assert.Equal((-2.5 - 3.5, 0.25, 0.5, 1.0), (dobj, dcon, dvar, dacc));
+      // dobj loses doty'(g - b) = 0.5 * -1 - 1 * 1 + 2 * 2 + 1 * 0; doty (0.5, -1) is 1 outside
+      // rplus; F'doty = (0, 0, 0.5 + 1) moves the dual residual of x2 from -0.5 to -2.
+      Assert.Equal((5.5, 1.75, 3.0, 1.0, 1.0, 0.0), (pobj, pcon, pvar, pacc, pdjc, pitg));
+      Assert.Equal((-2.5 - 2.5, 0.25, 2.0, 1.0), (dobj, dcon, dvar, dacc));
     }
 
     [Fact]
