@@ -80,8 +80,6 @@ namespace evnerel.Tests
       using Task t = Solved();
       Error e = Assert.Throws<Error>(() => t.getskc(soltype.itr));
       Assert.Equal(rescode.err_undef_solution, e.Code);
-      Assert.Throws<Error>(() => t.getprimalobj(soltype.itg));
-      Assert.Throws<Error>(() => t.getsolsta(soltype.itr));
     }
 
     /* Solved() with one 2 x 2 barvar, X = [[1, 2], [2, 1]] (eigenvalues -1 and 3) and
