@@ -3,8 +3,8 @@ using evnerel;
 using evnerel.fusion;
 
 /* The library's start: an environment whose log stream prints, its introduction and its version;
-   then a small task and the analysis of its problem; then a model with a variable and a parameter,
-   and the frame of one evaluated expression. */
+   then a small task, the analysis of its problem, and a solution put into it and read back; then a
+   model with a variable and a parameter, and the frame of one evaluated expression. */
 class Program
 {
   static void Main()
@@ -28,7 +28,11 @@ class Program
     task.putcj(2, 1);
     task.analyzeproblem(streamtype.log);
 
-    Model M = new Model();
+    task.putsolution(soltype.bas, null, null, null, new[] { 5.0, 4 }, new[] { 3.0, 1, 1 }, null, null, null, null, null, null);
+    Console.WriteLine("Primal objective {0}", task.getprimalobj(soltype.bas));
+    Console.WriteLine("Constraint violations {0}", string.Join(" ", task.getpviolcon(soltype.bas, new[] { 0, 1 })));
+
+    using Model M = new Model();
     Variable x = M.Variable(2, 3);
     Parameter p = M.Parameter(2, 3);
     p.SetValue(new double[] { 1, 0, 2, 0, 3, 0 });

@@ -171,3 +171,13 @@ int32_t MSK_XX_putlicensepath(void *h, const char *path)
 
 int32_t MSK_XX_putlicensewait(void *h, int32_t licwait) { env_of(h)->licwait = licwait; return RES_OK; }
 int32_t MSK_XX_putlicensedebug(void *h, int32_t licdebug) { env_of(h)->licdebug = licdebug; return RES_OK; }
+
+/* optimizebatch: the licence check refuses every task, so each task's termination and result codes
+   are the licence code and no task is touched. */
+int32_t MSK_XX_optimizebatch(void *h, int32_t israce, double maxtime, int32_t numthreads, int64_t numtask,
+                             void **task, int32_t *trmcode, int32_t *rcode)
+{
+  (void)israce; (void)maxtime; (void)numthreads; (void)task;
+  for (int64_t k = 0; k < numtask; k++) trmcode[k] = rcode[k] = refuse(env_of(h), "optimizebatch");
+  return RES_OK;
+}

@@ -84,6 +84,11 @@ typedef struct task {
     vec bara;                /* barent sorted by (i = constraint, j = barvar): barA_ij */
     vec barx[3], bars[3];    /* per solution slot: every barvar's packed lower triangle, double,
                                column by column, barvar j from barvar_off(t, j); always sized */
+    /* Solutions (solution.c), one per soltype: itr, bas, itg, defined as s.soldef tells. The
+       vecs are sized to the task's current counts each time the solution is used: skc, xc, y,
+       slc, suc per constraint, skx, xx, slx, sux, snx per variable, skn per cone (int32_t keys,
+       double values), doty per ACC row. */
+    struct sol { vec skc, skx, skn, xc, xx, y, slc, suc, slx, sux, snx, doty; } sol[3];
   } v;
 } task;
 
@@ -145,6 +150,9 @@ int64_t barvar_off(const task *t, int64_t j);
 /* Checks whichsol (fails and returns 1 when out of range); with put set it defines the slot,
    otherwise an undefined slot fails with RES_ERR_UNDEF_SOLUTION. 0 when it passes. */
 int chk_sol(task *t, const char *fn, int32_t whichsol, int put);
+
+/* Sets the element sizes of a new task's solution vecs (solution.c). */
+void sol_init(task *t);
 
 /* Writes a formatted message to a task stream; nothing when none is linked. */
 void task_msg(task *t, int32_t which, const char *fmt, ...);
