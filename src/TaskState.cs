@@ -12,9 +12,9 @@ namespace evnerel
     private System.IntPtr native_task;
 
     // Lengths of the info arrays the native callback passes; the stand-in passes as many.
-    private const int num_dinfitem = 1;
-    private const int num_iinfitem = 1;
-    private const int num_liinfitem = 1;
+    private const int num_dinfitem = 136;
+    private const int num_iinfitem = 169;
+    private const int num_liinfitem = 28;
     private double[] dinf_data;
     private int[] iinf_data;
     private long[] liinf_data;

@@ -62,6 +62,10 @@ int32_t MSK_XX_unlinkfuncfromenvstream(void *h, int32_t which)
 int32_t MSK_XX_linkfiletoenvstream(void *h, int32_t which, const char *filename, int32_t append)
 {
   env *e = env_of(h);
+  if (which < 0 || which > 3) {
+    env_msg(e, 2, "linkfiletoenvstream: stream %d is not a streamtype (0 to 3).\n", which);
+    return RES_ERR_IN_ARGUMENT;
+  }
   FILE *f = fopen(filename, append ? "a" : "w");
   if (!f) return RES_ERR_FILE_OPEN;
   if (e->file[which]) fclose(e->file[which]);

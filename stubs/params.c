@@ -1,7 +1,7 @@
-/* Parameters and capacities of a task, for the stand-in (see env.c). Parameters are kept by enum
-   index; by name they are the member names of iparam, dparam and sparam in src/Constants.cs,
-   upper-cased, after MSK_IPAR_, MSK_DPAR_ or MSK_SPAR_. Every parameter starts at zero (no
-   string). */
+/* Parameters, the optimisation server's host and capacities of a task, for the stand-in (see
+   env.c). Parameters are kept by enum index; by name they are the member names of iparam, dparam
+   and sparam in src/Constants.cs, upper-cased, after MSK_IPAR_, MSK_DPAR_ or MSK_SPAR_. Every
+   parameter starts at zero (no string). */
 #include <ctype.h>
 #include <stdlib.h>
 #include <string.h>
@@ -130,6 +130,14 @@ int32_t MSK_XX_putdouparam(task *t, int32_t param, double v)
 { CHK(chk_range(t, "putdouparam", "dparam", param, param + 1, t->v.dpar.n)); return put(t, 1, param, 0, v); }
 int32_t MSK_XX_putstrparam(task *t, int32_t param, const char *v)
 { CHK(chk_range(t, "putstrparam", "sparam", param, param + 1, t->v.spar.n)); return putstr(t, param, v); }
+
+/* The optimisation server is not rebuilt: its host is only kept; a null host clears it. */
+int32_t MSK_XX_putoptserverhost(task *t, const char *host)
+{
+  vec_resize(&t->v.optserverhost, host ? strlen(host) : 0);
+  if (host) memcpy(t->v.optserverhost.p, host, strlen(host));
+  return RES_OK;
+}
 
 int32_t MSK_XX_putnaintparam(task *t, const char *name, int32_t v)
 { int64_t k = lookup(t, "putnaintparam", 0, name); return k < 0 ? t->ans : put(t, 0, k, v, 0); }

@@ -38,6 +38,7 @@ int32_t MSK_XX_analyzeproblem(task *t, int32_t which)
 {
   int64_t cb[5], vb[5], cnz, anz;
   double cr[2], ar[2];
+  CHK(chk_stream(t, "analyzeproblem", which));
   histogram(&t->v.conbk, cb);
   histogram(&t->v.varbk, vb);
   cnz = range(t->v.c.p, t->v.c.n, sizeof(double), cr);
@@ -73,6 +74,7 @@ static int valid_name(const char *s, int32_t nametype)
 int32_t MSK_XX_analyzenames(task *t, int32_t which, int32_t nametype)
 {
   static const char *const fmt[] = { "generic", "MPS", "LP" };
+  CHK(chk_stream(t, "analyzenames", which));
   int64_t given = 0, bad = 0, dup = 0, n = t->v.conname.n;
   char *obj = strndup(t->v.objname.p ? t->v.objname.p : "", t->v.objname.n);
   task_msg(t, which, "Name analysis for the %s format\n", fmt[nametype >= 0 && nametype < 3 ? nametype : 0]);
@@ -164,13 +166,13 @@ static void lp_text(task *t, vec *b)
   out(b, "end\n");
 }
 
-/* Calls the progress callback, when one is set, with the info items (no time, no iterations, the
-   bytes written so far); a nonzero answer stops the write. */
-static int progress(task *t, int32_t code, int64_t written)
+/* Calls the progress callback, when one is set, with the info items (all zero: there is no
+   optimiser); a nonzero answer stops the write. */
+static int progress(task *t, int32_t code)
 {
   double dinf[NUM_DINF] = { 0 };
   int32_t iinf[NUM_IINF] = { 0 };
-  int64_t liinf[NUM_LIINF] = { written };
+  int64_t liinf[NUM_LIINF] = { 0 };
   if (!t->cbfunc || !t->cbfunc(t, t->cbhandle, code, dinf, iinf, liinf)) return 0;
   task_fail(t, RES_TRM_USER_CALLBACK, "writedatahandle: the callback stopped the write.");
   return 1;
@@ -181,13 +183,13 @@ int32_t MSK_XX_writedatahandle(task *t, write_fn func, void *handle, int32_t for
   if (format != DATAFORMAT_LP || compress != COMPRESS_NONE)
     return task_fail(t, RES_ERR_IN_ARGUMENT, "writedatahandle: format %d with compression %d; only the LP format (%d) without compression (%d) is written.",
                      format, compress, DATAFORMAT_LP, COMPRESS_NONE);
-  CHK(progress(t, CB_BEGIN_WRITE, 0));
+  CHK(progress(t, CB_BEGIN_WRITE));
   vec b = VEC(char);
   lp_text(t, &b);
   size_t n = func(handle, b.p, b.n);
   int64_t len = b.n;
   free(b.p);
   if (n != (size_t)len) return task_fail(t, RES_ERR_FILE_WRITE, "writedatahandle: %zu of %lld bytes written.", n, (long long)len);
-  CHK(progress(t, CB_END_WRITE, len));
+  CHK(progress(t, CB_END_WRITE));
   return RES_OK;
 }

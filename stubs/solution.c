@@ -568,6 +568,7 @@ int32_t MSK_XX_getprobtype(task *t, int32_t *probtype)
 /* A report of the solution's statuses, objectives and largest violations. */
 int32_t MSK_XX_analyzesolution(task *t, int32_t whichstream, int32_t whichsol)
 {
+  CHK(chk_stream(t, "analyzesolution", whichstream));
   SOL(p, "analyzesolution", 0);
   static const char *const name[NUM_INFO] = {
     "primal objective", "constraint violation", "variable violation", "barvar violation", "cone violation",

@@ -71,6 +71,13 @@ int chk_append(task *t, const char *fn, int64_t num)
   return 1;
 }
 
+int chk_stream(task *t, const char *fn, int32_t which)
+{
+  if (which >= 0 && which < 4) return 0;
+  task_fail(t, RES_ERR_IN_ARGUMENT, "%s: stream %d is not a streamtype (0 to 3).", fn, which);
+  return 1;
+}
+
 void task_msg(task *t, int32_t which, const char *fmt, ...)
 {
   char buf[4096];
@@ -92,7 +99,7 @@ int32_t MSK_XX_maketask(void *env, int32_t maxnumcon, int32_t maxnumvar, void **
   t->v.conbl = t->v.conbu = t->v.varbl = t->v.varbu = t->v.c = t->v.dpar = VEC(double);
   t->v.conname = t->v.spar = STRVEC;
   t->v.a = VEC(aent);
-  t->v.objname = VEC(char);
+  t->v.objname = t->v.optserverhost = VEC(char);
   taskdata_init(t);
   sol_init(t);
   t->v.ipar = VEC(int64_t);

@@ -19,7 +19,7 @@ typedef struct vec {
 } vec;
 
 /* Lengths of the info arrays passed to the progress callback (Task's num_*infitem). */
-enum { NUM_DINF = 1, NUM_IINF = 1, NUM_LIINF = 1 };
+enum { NUM_DINF = 136, NUM_IINF = 169, NUM_LIINF = 28 };
 
 /* boundkey, objsense, dataformat and compresstype members used here, and the callbackcode values
    of begin_write and end_write (all as in src/Constants.cs). */
@@ -60,7 +60,7 @@ typedef struct task {
     vec conbk, conbl, conbu, conname;   /* per constraint: int32_t, double, double, string */
     vec varbk, varbl, varbu, c;         /* per variable: int32_t, double, double, double */
     vec a;                              /* aent, sorted by (i, j) */
-    vec objname;                        /* char, without the NUL */
+    vec objname, optserverhost;         /* char, without the NUL (empty: none) */
     vec ipar, dpar, spar;               /* int64_t, double, string; by enum index */
     /* Quadratic, conic, affine and semidefinite data (taskdata.c). Sorted vecs are kept in key
        order without duplicates. The pools (conesub, domalpha, barterm, symment, djc*) only grow:
@@ -136,6 +136,8 @@ int32_t task_fail(task *t, int32_t r, const char *fmt, ...);
 int chk_range(task *t, const char *fn, const char *what, int64_t first, int64_t last, int64_t n);
 int chk_list(task *t, const char *fn, const char *what, int64_t num, const int32_t *sub, int64_t n);
 int chk_append(task *t, const char *fn, int64_t num);
+/* chk_stream: which is a streamtype (0..3); otherwise RES_ERR_IN_ARGUMENT. */
+int chk_stream(task *t, const char *fn, int32_t which);
 /* Number of iparam (0), dparam (1) or sparam (2) members. */
 int64_t param_count(int type);
 /* The name of the k-th parameter of a type, with its prefix, into out (64 bytes suffice). */

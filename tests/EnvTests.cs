@@ -60,6 +60,21 @@ namespace evnerel.Tests
     }
 
     [Fact]
+    public void StreamNumberOutOfRangeIsRefused()
+    {
+      using Env env = new Env();
+      Collector err = new Collector();
+      env.set_Stream(streamtype.err, err);
+      env.putlicensewait(1);
+      env.putlicensedebug(1);
+      Error e = Assert.Throws<Error>(() => env.linkfiletostream((streamtype)4, Path.GetTempFileName(), 0));
+      Assert.Equal(rescode.err_in_argument, e.Code);
+      Assert.Contains("linkfiletoenvstream: stream 4", err.Text.ToString());
+      Assert.Throws<Error>(() => env.checkoutlicense(feature.pts));
+      Assert.Contains("wait 1, debug 1", err.Text.ToString());
+    }
+
+    [Fact]
     public void VersionBuildInfoAndCodeDescriptions()
     {
       Assert.Equal((12, 0, 0), Env.getversion());

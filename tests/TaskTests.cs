@@ -280,6 +280,31 @@ namespace evnerel.Tests
     }
 
     [Fact]
+    public void StreamNumberOutOfRangeIsRefused()
+    {
+      using Task t = Small();
+      foreach (Action a in new Action[] { () => t.analyzeproblem((streamtype)9), () => t.analyzenames((streamtype)(-1), nametype.lp),
+                                          () => t.analyzesolution((streamtype)4, soltype.itr) })
+      {
+        Error e = Assert.Throws<Error>(a);
+        Assert.Equal(rescode.err_in_argument, e.Code);
+        Assert.Contains("analyze", e.Message);
+      }
+      Collector msg = new Collector();
+      t.set_Stream(streamtype.msg, msg);
+      t.analyzeproblem(streamtype.msg);
+      Assert.Contains("Constraints        : 2\n", msg.Text.ToString());
+    }
+
+    [Fact]
+    public void OptServerHostIsKeptAndCleared()
+    {
+      using Task t = new Task();
+      t.putoptserverhost("http://localhost:30080");
+      t.putoptserverhost(null);
+    }
+
+    [Fact]
     public void AnalyzeNamesChecksTheFormatRules()
     {
       using Task t = new Task();
@@ -331,13 +356,14 @@ namespace evnerel.Tests
       t.ProgressCB = null;
       p.Seen.Clear();
       t.set_InfoCallback(info);
-      string lp = Written(t);
-      Assert.Empty(p.Seen);
-      Assert.Equal(Encoding.UTF8.GetByteCount(lp), info.Bytes);
-      t.set_InfoCallback(null);
-      info.Bytes = -1;
       Written(t);
-      Assert.Equal(-1, info.Bytes);
+      Assert.Empty(p.Seen);
+      Assert.Equal(new[] { 0.0, 0.0 }, info.PrimalObj);
+      Assert.Equal((169, 28), (info.Ints, info.Longs));
+      t.set_InfoCallback(null);
+      info.PrimalObj.Clear();
+      Written(t);
+      Assert.Empty(info.PrimalObj);
     }
 
     class Steps : Progress
@@ -349,8 +375,14 @@ namespace evnerel.Tests
 
     class Info : DataCallback
     {
-      public long Bytes;
-      public override int callback(callbackcode caller, double[] dinf, int[] iinf, long[] liinf) { Bytes = liinf[0]; return 0; }
+      public List<double> PrimalObj = new List<double>();
+      public int Ints, Longs;
+      public override int callback(callbackcode caller, double[] dinf, int[] iinf, long[] liinf)
+      {
+        PrimalObj.Add(dinf[(int)dinfitem.simPrimalObj]);
+        (Ints, Longs) = (iinf.Length, liinf.Length);
+        return 0;
+      }
     }
 
     class NoSolution : ItgSolutionCallback
