@@ -552,6 +552,8 @@ namespace evnerel
 		    *numhesnzP = numhesnz;
 		  if (grdconinzP != null)
 		    *grdconinzP   = grdconinz;
+		  if (convaliP != null)
+		    *convaliP     = convali;
 		}
 	    }
 	}
@@ -674,7 +676,7 @@ namespace evnerel
 	    sc.nlgetspCB(out numgrdobjnz,null,0,out nzcond,out nzcon,null,(yo != 0)?1:0, null,out numhesnz,null,null);
 	  if (grdobjsub != null)
 	    rgrdobjsub = new int [numgrdobjnz];
-	  if (grdobjsub != null)
+	  if (grdobjval != null)
 	    rgrdobjval = new double [numgrdobjnz];
 	  if (numi > 0)
 	    {
@@ -701,9 +703,8 @@ namespace evnerel
 		  sizegrdcon = 0;
 		  for (i = 0; i < numi; i++)
 		    sizegrdcon += grdconptre[i]-grdconptrb[i];
-		  // Element numi is set to grdconptre[numi-1] before the loop overwrites entries 0 to
-		  // numi-1 with packed offsets.
-		  rgrdconptrb[numi] = grdconptre[numi-1];
+		  // Element numi is the packed total; the loop sets entries 0 to numi-1 to packed offsets.
+		  rgrdconptrb[numi] = sizegrdcon;
 		  rgrdconsub = new int[sizegrdcon];
 		  rgrdconval = new double[sizegrdcon];
 		  for (i = 0, j = 0; i < numi; i++)
@@ -747,10 +748,12 @@ namespace evnerel
 	    Marshal.Copy(rgrdobjsub,0,(IntPtr)grdobjsub,rgrdobjsub.Length);
 	  if ((grdobjval != null) && (rgrdobjval != null))
 	    Marshal.Copy(rgrdobjval,0,(IntPtr)grdobjval,rgrdobjval.Length);
-	  if ((grdconsub != null) && (rgrdconsub != null))
-	    Marshal.Copy(rgrdconsub,0,(IntPtr)grdconsub,rgrdconsub.Length);
-	  if ((grdconval != null) && (rgrdconval != null))
-	    Marshal.Copy(rgrdconval,0,(IntPtr)grdconval,rgrdconval.Length);
+	  // Each packed row goes back to where it was read from, grdconptrb[i] in the native arrays.
+	  for (i = 0, j = 0; (rgrdconsub != null) && (i < numi); j += grdconptre[i]-grdconptrb[i], i++)
+	    {
+	      Marshal.Copy(rgrdconsub,j,(IntPtr)(grdconsub + grdconptrb[i]),grdconptre[i]-grdconptrb[i]);
+	      Marshal.Copy(rgrdconval,j,(IntPtr)(grdconval + grdconptrb[i]),grdconptre[i]-grdconptrb[i]);
+	    }
 	  if ((conval != null) && (rconval != null))
 	    Marshal.Copy(rconval,0,(IntPtr)conval,rconval.Length);
 	  if ((grdlag != null) && (rgrdlag != null))

@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using evnerel;
 using Xunit;
 
@@ -23,6 +25,30 @@ namespace evnerel.Tests
                                      int[] hessubi, int[] hessubj, double[] hesval)
       { objval = 0; numgrdobjnz = numhesnz = 0; }
     }
+
+    /* Answers one objective gradient pair and convali 1; shifts each constraint gradient entry. */
+    class GradientNL : EvnerelNL
+    {
+      public int[] RowStarts;
+      public override void nlgetspCB(out int numgrdobjnz, int[] grdobjsub, int i, out int convali, out int grdconinz,
+                                     int[] grdconisub, int yo, int[] ycsub, out int numhesnz, int[] hessubi, int[] hessubj)
+      { numgrdobjnz = 2; convali = 1; grdconinz = numhesnz = 0; }
+      public override void nlgetvaCB(double[] xx, double yo, double[] yc, out double objval, out int numgrdobjnz,
+                                     int[] grdobjsub, double[] grdobjval, int[] subi, double[] conval, int[] grdconptrb,
+                                     int[] grdconsub, double[] grdconval, double[] grdlag, out int numhesnz,
+                                     int[] hessubi, int[] hessubj, double[] hesval)
+      {
+        objval = 0; numgrdobjnz = 2; numhesnz = 0;
+        RowStarts = (int[])grdconptrb.Clone();
+        grdobjval[0] = 1.5; grdobjval[1] = 2.5;
+        for (int k = 0; k < grdconsub.Length; k++) { grdconsub[k] += 100; grdconval[k] *= 2; }
+      }
+    }
+
+    static IntPtr Ints(params int[] v) { IntPtr p = Marshal.AllocHGlobal(4 * v.Length); Marshal.Copy(v, 0, p, v.Length); return p; }
+    static IntPtr Doubles(params double[] v) { IntPtr p = Marshal.AllocHGlobal(8 * v.Length); Marshal.Copy(v, 0, p, v.Length); return p; }
+    static int[] IntsAt(IntPtr p, int n) { int[] v = new int[n]; Marshal.Copy(p, v, 0, n); return v; }
+    static double[] DoublesAt(IntPtr p, int n) { double[] v = new double[n]; Marshal.Copy(p, v, 0, n); return v; }
 
     static EvnerelEnv InitEnv() { EvnerelEnv env = new EvnerelEnv(); env.Init(); return env; }
 
@@ -86,6 +112,36 @@ namespace evnerel.Tests
       Assert.Null(task.NonlinearCB);
       foreach (EvnerelCallBack h in new EvnerelCallBack[] { msg, progress, nl })
         Assert.Null(h.Task);
+      task.Finalize();
+      env.Finalize();
+    }
+
+    [Fact]
+    public void NonlinearAnswersReachTheNativeBuffers()
+    {
+      EvnerelEnv env = InitEnv();
+      EvnerelTask task = new EvnerelTask(env, 0, 0);
+      GradientNL nl = new GradientNL();
+      task.NonlinearCB = nl;
+      object Field(Type t, string name) => t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nl);
+      IntPtr handle = GCHandle.ToIntPtr((GCHandle)Field(typeof(EvnerelCallBack), "cb_obj"));
+      Delegate getsp = (Delegate)((GCHandle)Field(typeof(EvnerelNL), "cb_nlgetsp")).Target;
+      Delegate getva = (Delegate)((GCHandle)Field(typeof(EvnerelNL), "cb_nlgetva")).Target;
+      IntPtr no = IntPtr.Zero;
+
+      IntPtr convali = Ints(-7);
+      Assert.Equal(reskeye.ok, getsp.DynamicInvoke(handle, no, no, 0, convali, no, no, 0, 0, no, 0, no, no, no));
+      Assert.Equal(new[] { 1 }, IntsAt(convali, 1));
+
+      // Native rows [0,2) and [5,7), with a gap between them; the objective gradient values alone.
+      IntPtr grdobjval = Doubles(0, 0), sub = Ints(10, 11, -1, -1, -1, 12, 13), val = Doubles(1, 2, -1, -1, -1, 3, 4);
+      Assert.Equal(reskeye.ok, getva.DynamicInvoke(handle, no, 0.0, no, no, no, no, grdobjval, 2, no, no, Ints(0, 5), Ints(2, 7),
+                                                   sub, val, no, 0, no, no, no, no));
+      Assert.Equal(new[] { 0, 2, 4 }, nl.RowStarts);
+      Assert.Equal(new[] { 110, 111, -1, -1, -1, 112, 113 }, IntsAt(sub, 7));
+      Assert.Equal(new double[] { 2, 4, -1, -1, -1, 6, 8 }, DoublesAt(val, 7));
+      Assert.Equal(new[] { 1.5, 2.5 }, DoublesAt(grdobjval, 2));
+      task.NonlinearCB = null;
       task.Finalize();
       env.Finalize();
     }
