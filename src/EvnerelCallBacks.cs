@@ -749,10 +749,12 @@ namespace evnerel
 	  if ((grdobjval != null) && (rgrdobjval != null))
 	    Marshal.Copy(rgrdobjval,0,(IntPtr)grdobjval,rgrdobjval.Length);
 	  // Each packed row goes back to where it was read from, grdconptrb[i] in the native arrays.
-	  for (i = 0, j = 0; (rgrdconsub != null) && (i < numi); j += grdconptre[i]-grdconptrb[i], i++)
+	  for (i = 0, j = 0; (rgrdconsub != null) && (i < numi); i++)
 	    {
-	      Marshal.Copy(rgrdconsub,j,(IntPtr)(grdconsub + grdconptrb[i]),grdconptre[i]-grdconptrb[i]);
-	      Marshal.Copy(rgrdconval,j,(IntPtr)(grdconval + grdconptrb[i]),grdconptre[i]-grdconptrb[i]);
+	      int size = grdconptre[i]-grdconptrb[i];
+	      Marshal.Copy(rgrdconsub,j,(IntPtr)(grdconsub + grdconptrb[i]),size);
+	      Marshal.Copy(rgrdconval,j,(IntPtr)(grdconval + grdconptrb[i]),size);
+	      j += size;
 	    }
 	  if ((conval != null) && (rconval != null))
 	    Marshal.Copy(rconval,0,(IntPtr)conval,rconval.Length);
