@@ -36,21 +36,22 @@ namespace evnerel
 
         public virtual void _connect(Env env)
         {
-          connect(env);  
-          connect();
           fixself();
           // The GCHandle keeps the delegate alive while native code may call it. Without it, the
-          // collector could free the delegate behind the function pointer.
+          // collector could free the delegate behind the function pointer. Both handles exist
+          // before the connect hooks run, so a hook can register CBreakFunc and the object handle.
           cb_fun = GCHandle.Alloc(new CBreakCallbackType(_cbreak));
+          connect(env);  
+          connect();
          }
 
         public virtual void _disconnect()
         {
-          // Unfix and free before the user's disconnect hook runs, reversing the order of
+          // The user's disconnect hook runs before unfix and free, reversing the order of
           // _connect.
+          disconnect();
           unfixself();
 		  cb_fun.Free();
-          disconnect();
          }
     }
 }

@@ -66,8 +66,8 @@ namespace evnerel
     {
         bi_iter, intpnt_iter, intpnt_factor_num_nz, intpnt_factor_num_offcol, intpnt_solve_dual, mio_numcon, mio_numvar, mio_numint, mio_num_int_solutions, mio_num_relax,
         mio_num_branch, mio_num_active_nodes, rd_protype, rd_numcon, rd_numvar, rd_numintvar, rd_numanz, rd_numq, rd_numqnz, sim_iter,
-        sim_deg_iter, num_processors, sol_itr_solsta, sol_bas_prosta, sol_bas_solsta, sol_int_prosta, sol_int_solsta, sim_numcon, sim_numvar, mio_num_simplex_iter,
-        mio_num_intpnt_iter, opt_numcon, opt_numvar, sto_num_a_realloc, sto_num_a_cache_flushes, sto_num_a_transposes, sol_itr_prosta
+        sim_deg_iter, num_processors, sol_itr_prosta, sol_itr_solsta, sol_bas_prosta, sol_bas_solsta, sol_int_prosta, sol_int_solsta, sim_numcon, sim_numvar, mio_num_simplex_iter,
+        mio_num_intpnt_iter, opt_numcon, opt_numvar, sto_num_a_realloc, sto_num_a_cache_flushes, sto_num_a_transposes
     }
     /// <summary>
     /// dou_type is 0 and int_type is 1. partpekeye uses 1 and 2 for the same names.

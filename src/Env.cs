@@ -120,9 +120,9 @@ namespace evnerel
     /* Releases all remaining resources allocated by this EVNEREL environment. */
     public void Dispose()
     {
-      // Streams are unlinked only when a native environment exists. With a global environment, the
-      // weak handle for the default log printer and strmFuncHandle are never freed here.
-      if (native_env != IntPtr.Zero)
+      // Streams are unlinked and the handles freed on the first call, with a global environment
+      // too.
+      if (strmFuncHandle.IsAllocated)
       {
         set_Stream(streamtype.log, null);
         set_Stream(streamtype.err, null);

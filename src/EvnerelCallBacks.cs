@@ -1026,7 +1026,7 @@ namespace evnerel
 	}
 
       // Destructor
-      public void Finalize()
+      ~EvnerelEnv()
       {
 	MSK_deleteenv(ref _env);
       }

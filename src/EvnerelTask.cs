@@ -1004,7 +1004,7 @@ public sealed class EvnerelTask
     // EvnerelTask cleanup
     //
     //----------------------------
-    public void Finalize() 
+    ~EvnerelTask() 
     { // delete obj
         // Passed by reference so the native call can write back to the handle field.
         MSK_deletetask(ref _task);

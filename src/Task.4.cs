@@ -330,9 +330,9 @@
     }
 
     public void putqcon (int[] qcsubk, int[] qcsubi, int[] qcsubj, double[] qcval) {
-      // qcsubk is left out of the shared count. Only qcsubi, qcsubj and qcval are compared, and
-      // qcsubk is checked only for null.
-      int numqcsubi_ = System.Math.Max (System.Math.Max ((qcsubi == null) ? 0 : qcsubi.Length, (qcsubj == null) ? 0 : qcsubj.Length), (qcval == null) ? 0 : qcval.Length);
+      // The four arrays are parallel quadruplets; their shared length is the number of entries.
+      int numqcsubi_ = System.Math.Max (System.Math.Max (System.Math.Max ((qcsubk == null) ? 0 : qcsubk.Length, (qcsubi == null) ? 0 : qcsubi.Length), (qcsubj == null) ? 0 : qcsubj.Length), (qcval == null) ? 0 : qcval.Length);
+      if (qcsubk != null && qcsubk.Length != numqcsubi_) throw new ArrayLengthException("putqcon", "qcsubk,qcsubi,qcsubj,qcval");
       if (qcsubi != null && qcsubi.Length != numqcsubi_) throw new ArrayLengthException("putqcon", "qcsubi,qcsubj,qcval");
       if (qcsubj != null && qcsubj.Length != numqcsubi_) throw new ArrayLengthException("putqcon", "qcsubi,qcsubj,qcval");
       if (qcval != null && qcval.Length != numqcsubi_) throw new ArrayLengthException("putqcon", "qcsubi,qcsubj,qcval");
@@ -378,8 +378,7 @@
       handle_res(MSK_XX_putskc(native_task, whichsol, skc));
     }
     public void putskcslice (soltype whichsol, int first, int last, stakey[] skc) {
-      // Only a non-null skc is length-checked against last-first; a null skc reaches the native
-      // call.
+      if (skc == null) throw new ArrayLengthException("putskcslice", "skc");
       if (skc != null && skc.Length != last-first) throw new ArrayLengthException("putskcslice", "skc");
       handle_res(MSK_XX_putskcslice(native_task, whichsol, first, last, skc));
     }

@@ -456,6 +456,7 @@ namespace evnerel
           // DataCallback one.
           set_Progress((Progress)null);
           set_InfoCallback(null);
+          set_ItgSolutionCallback(null);
           // The delegate handles are freed only after all streams and listeners are unlinked from
           // the native task.
           strmFuncHandle.Free();

@@ -45,6 +45,14 @@ namespace evnerel.Tests
       }
     }
 
+    static void RunFinalizer(object o)
+    {
+      MethodInfo fin = o.GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance);
+      Assert.Equal(o.GetType(), fin.DeclaringType);
+      fin.Invoke(o, null);
+      GC.SuppressFinalize(o);
+    }
+
     static IntPtr Ints(params int[] v) { IntPtr p = Marshal.AllocHGlobal(4 * v.Length); Marshal.Copy(v, 0, p, v.Length); return p; }
     static IntPtr Doubles(params double[] v) { IntPtr p = Marshal.AllocHGlobal(8 * v.Length); Marshal.Copy(v, 0, p, v.Length); return p; }
     static int[] IntsAt(IntPtr p, int n) { int[] v = new int[n]; Marshal.Copy(p, v, 0, n); return v; }
@@ -59,7 +67,10 @@ namespace evnerel.Tests
       EvnerelError e = Assert.Throws<EvnerelError>(() => new EvnerelTask(env, 0, 0));
       Assert.Equal(reskeye.err_no_init_env, e.Code);
       env.Init();
-      new EvnerelTask(env, 0, 0).Finalize();
+      // Dropped objects are deleted by their finalizers, which the collector calls.
+      EvnerelTask deleted = new EvnerelTask(env, 0, 0);
+      RunFinalizer(deleted);
+      Assert.Equal(IntPtr.Zero, deleted.Task);
 
       OldStream log = new OldStream();
       OldExit exit = new OldExit();
@@ -79,7 +90,8 @@ namespace evnerel.Tests
       Assert.Null(log.Env);
       Assert.Null(exit.Env);
       Assert.Null(brk.Env);
-      env.Finalize();
+      RunFinalizer(env);
+      Assert.Equal(IntPtr.Zero, env.Env);
     }
 
     [Fact]
@@ -112,8 +124,6 @@ namespace evnerel.Tests
       Assert.Null(task.NonlinearCB);
       foreach (EvnerelCallBack h in new EvnerelCallBack[] { msg, progress, nl })
         Assert.Null(h.Task);
-      task.Finalize();
-      env.Finalize();
     }
 
     [Fact]
@@ -142,8 +152,6 @@ namespace evnerel.Tests
       Assert.Equal(new double[] { 2, 4, -1, -1, -1, 6, 8 }, DoublesAt(val, 7));
       Assert.Equal(new[] { 1.5, 2.5 }, DoublesAt(grdobjval, 2));
       task.NonlinearCB = null;
-      task.Finalize();
-      env.Finalize();
     }
 
     [Fact]
@@ -168,9 +176,6 @@ namespace evnerel.Tests
 
       env1.set_streamCB(streamkeye.log, null);
       Assert.Null(s.Env);
-      task.Finalize();
-      env1.Finalize();
-      env2.Finalize();
     }
 
     class Breaker : CBreak
@@ -182,8 +187,9 @@ namespace evnerel.Tests
       public IntPtr Handle { get { return (IntPtr)cb_obj; } }
       public bool Pinned { get { return cb_obj.IsAllocated; } }
       public override void cbreakCB() { Breaks++; if (Throw != null) throw Throw; }
-      public override void connect(Env env) { ConnectedTo = env; }
-      public override void disconnect() { Disconnected = true; }
+      public rescode AtConnect = rescode.err_in_argument, AtDisconnect = rescode.err_in_argument;
+      public override void connect(Env env) { ConnectedTo = env; AtConnect = CBreakFunc(Handle); }
+      public override void disconnect() { Disconnected = true; AtDisconnect = CBreakFunc(Handle); }
     }
 
     [Fact]
@@ -193,15 +199,18 @@ namespace evnerel.Tests
       Breaker b = new Breaker();
       b._connect(env);
       Assert.Same(env, b.ConnectedTo);
-      Assert.Equal(rescode.ok, b.CBreakFunc(b.Handle));
+      Assert.Equal(rescode.ok, b.AtConnect);
       b.Throw = new Error(rescode.trm_user_callback, null);
       Assert.Equal(rescode.trm_user_callback, b.CBreakFunc(b.Handle));
       b.Throw = new InvalidOperationException();
       Assert.Equal(rescode.err_api_internal, b.CBreakFunc(b.Handle));
       Assert.Equal(3, b.Breaks);
 
+      b.Throw = null;
       b._disconnect();
       Assert.True(b.Disconnected);
+      Assert.Equal(rescode.ok, b.AtDisconnect);
+      Assert.Equal(4, b.Breaks);
       Assert.False(b.Pinned);
     }
   }

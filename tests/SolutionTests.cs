@@ -72,6 +72,7 @@ namespace evnerel.Tests
       var s = t.getsolution(soltype.itr);
       Assert.Equal(new[] { new[] { 6.0, 0 }, new[] { 0.0, 3 }, new[] { 4.0, 8 }, sux }, new[] { s.Item6, s.Item8, s.Item10, s.Item12 });
       Assert.Throws<Error>(() => t.putslxslice(soltype.itr, 2, 4, new[] { 1.0, 2 }));
+      Assert.Throws<ArrayLengthException>(() => t.putskcslice(soltype.itr, 0, 2, null));
     }
 
     [Fact]

@@ -45,6 +45,8 @@ namespace evnerel.Tests
       Assert.Equal("2|1,2|1,2|6,7", S(t.getqconk(1)));
       t.putqcon(new[] { 1 }, new[] { 0 }, new[] { 0 }, new[] { 1.0 });
       Assert.Equal("0|||", S(t.getqconk(0)));
+      Assert.Throws<ArrayLengthException>(() => t.putqcon(new[] { 1 }, new[] { 0, 1 }, new[] { 0, 1 }, new[] { 1.0, 2 }));
+      Assert.Equal("1|0|0|1", S(t.getqconk(1)));
     }
 
     [Fact]
