@@ -111,6 +111,7 @@ namespace evnerel.Tests
       Assert.Equal("2x3 S 2=2*1 3=-1*1", Eval(new ExprScalarMul(2, 3, new[] { 0, 1 }, new[] { 2, 0 }, new[] { 2.0, -1.0 }, s)));
       Assert.Equal("2x3 S", Eval(new ExprScalarMul(2, 3, new[] { 0 }, new[] { 2 }, new[] { 2.0 }, none)));
       Assert.Equal("2x3 S 2=0*0[P0 M2 E] 3=-0*0[P0 M-1 E]", Eval(new ExprScalarMul(2, 3, new[] { 0, 1 }, new[] { 2, 0 }, new[] { 2.0, -1.0 }, r)));
+      Assert.Equal("70000x70000 S 4899999999=2*1", Eval(new ExprScalarMul(70000, 70000, new[] { 69999 }, new[] { 69999 }, new[] { 2.0 }, s)));
     }
 
     [Fact]
@@ -136,6 +137,8 @@ namespace evnerel.Tests
       Assert.Equal("3x2 S 0=0*0[P0 M1 E]+0*0[P2 M2 E] 1=0*0[P3 M1 E]+0*0[P5 M2 E] 2=0*0[P1 M3 E] 3=0*0[P4 M3 E]",
                    Eval(new ExprCrossDot(B, p)));
       Assert.Equal("3x2 S 0=0*0[P7 M2 E] 2=0*0[P6 M3 E]", Eval(new ExprCrossDot(B, pz)));
+      Variable big = M.Variable(new[] { 70000, 3 }, new long[] { 209999 });  // 9 at (69999,2)
+      Assert.Equal("70000x70000 S 4899999999=1*9", Eval(new ExprCrossDot(70000, 3, new[] { 69999 }, new[] { 2 }, new[] { 1.0 }, big)));
     }
 
     [Fact]
@@ -146,6 +149,7 @@ namespace evnerel.Tests
       Variable y = M.Variable(new[] { 3, 3 }, new long[] { 1, 3, 4, 6 });  // 10..13
       Variable u = M.Variable(new[] { 5, 2, 2 }, new long[] { 1, 6, 11, 19 }); // 14..17
       Variable v = M.Variable(new[] { 2, 5, 2 }, new long[] { 3, 9, 14 });  // 18..20
+      Variable w = M.Variable(new[] { 10, 10, 2, 2 }, new long[] { 1, 398 }); // 21, 22
       Parameter r = M.Parameter(2, 2);                                      // slots 0..3
       Parameter rq = M.Parameter(new[] { 2, 2 }, new long[] { 1, 3 });     // slots 4, 5
 
@@ -154,6 +158,7 @@ namespace evnerel.Tests
       Assert.Equal("3x3 S 1=0.5*10+0.5*11 2=0.5*13 3=0.5*11+0.5*10 4=1*12 6=0.5*13", Eval(new ExprSymmetrize(1, 0, y)));
       Assert.Equal("5x2x2 S 1=0.5*14 2=0.5*14 5=0.5*15 6=0.5*15 11=1*16 19=1*17", Eval(new ExprSymmetrize(1, 2, u)));
       Assert.Equal("2x5x2 S 3=0.5*18 5=0.5*20 9=0.5*19 12=0.5*18 14=0.5*20 18=0.5*19", Eval(new ExprSymmetrize(0, 2, v)));
+      Assert.Equal("10x10x2x2 S 1=0.5*21 2=0.5*21 397=0.5*22 398=0.5*22", Eval(new ExprSymmetrize(2, 3, w)));
       Assert.Equal("2x2 D 0=0*0[P0] 1=0*0[P1 M0.5 E]+0*0[P2 M0.5 E] 2=0*0[P2 M0.5 E]+0*0[P1 M0.5 E] 3=0*0[P3]",
                    Eval(new ExprSymmetrize(0, 1, r)));
       Assert.Equal("2x2 S 1=0*0[P4 M0.5 E] 2=0*0[P4 M0.5 E] 3=0*0[P5]", Eval(new ExprSymmetrize(0, 1, rq)));
@@ -336,6 +341,7 @@ namespace evnerel.Tests
       Throws<DimensionError>("Invalid operand dimensions", () => new ExprCrossDot(-1, 3, v1, x));
       Throws<DimensionError>("Mismatching operand dimensions", () => new ExprCrossDot(1, 2, v2, x));
       Throws<LengthError>("Invalid matrix data", () => new ExprCrossDot(1, 3, v2, x));
+      Throws<LengthError>("Unsorted matrix data", () => new ExprCrossDot(2, 3, new[] { 1, 0 }, i2, v2, x));
       Throws<LengthError>("Invalid matrix data", () => new ExprCrossDot(Matrix.Sparse(1, 3, i1, new[] { 3 }, v1), x));
 
       Throws<DimensionError>("Invalid dimension definitions", () => new ExprSymmetrize(0, 1, x));

@@ -68,8 +68,7 @@ namespace evnerel.fusion{
       this(mdim0__,mdim1__,null,null,mval__,expr__,Validate(mdim0__,mdim1__,null,null,mval__,expr__))
     {}
     /// <summary>
-    /// This overload passes the triplets through without calling Validate, so they must already be
-    /// in range and sorted by (row, column).
+    /// The triplets are checked by Validate: they must be in range and sorted by (row, column).
     /// </summary>
     public  ExprCrossDot(int mdim0_,
 			 int mdim1_,
@@ -78,7 +77,7 @@ namespace evnerel.fusion{
                          double[] mval_,
                          Expression expr_)
       :
-      this(mdim0_,mdim1_,msubi_,msubj_,mval_,expr_,1)
+      this(mdim0_,mdim1_,msubi_,msubj_,mval_,expr_,Validate(mdim0_,mdim1_,msubi_,msubj_,mval_,expr_))
     {}
     
     public override void Eval(WorkStack rs, WorkStack ws, WorkStack xs, bool cache_eval){
@@ -314,7 +313,7 @@ namespace evnerel.fusion{
 	      if(sparse){
 		// Result index is r*eintdim0 + operand row, the row-major position in the Mdim0 x eintdim0
 		// result.
-		olbis[p_osub+ptr_app] = r*eintdim0 + nidx;
+		olbis[p_osub+ptr_app] = (long) r*eintdim0 + nidx;
 	      }
 	      
 	      ++ptr_app;
@@ -401,7 +400,7 @@ namespace evnerel.fusion{
 	      if(sparse){
 		// Written once per (matrix row, operand row) pair; ptr_app increments after this, so the
 		// index lines up with the pointer slot just filled.
-		olbis[p_osub+ptr_app] = mrowk*eintdim0 + j;
+		olbis[p_osub+ptr_app] = (long) mrowk*eintdim0 + j;
 	      }
 	      ++ptr_app;
 	    }
@@ -484,7 +483,7 @@ namespace evnerel.fusion{
 	      if(nnidx > 0){
 		oishape[p_optr+ptr_app+1] = bis_app;
 		if(sparse){
-		  olbis[p_osub+ptr_app]    = mrowk*eintdim0 + cidx;
+		  olbis[p_osub+ptr_app]    = (long) mrowk*eintdim0 + cidx;
 		}
 		++ptr_app;
 	      }

@@ -122,7 +122,7 @@ namespace evnerel.fusion{
 	    }
 	    // Sparse output index is the row-major linear position; with Mdim1=5, entry (2,3) maps to
 	    // 13.
-	    lbis[p_rsubws+i] = Msubi[i] * Mdim1+Msubj[i];
+	    lbis[p_rsubws+i] = (long) Msubi[i] * Mdim1+Msubj[i];
 	    ishape[p_rptrws+i+1] = itemidx;
 	  }
 	}else{
@@ -132,7 +132,7 @@ namespace evnerel.fusion{
 	      daccws[p_raccws+itemidx]  = dws[cofbase+k]*Mval[i];
 	      ++itemidx;
 	    }
-	    lbis[p_rsubws+i] = Msubi[i] * Mdim1+Msubj[i];
+	    lbis[p_rsubws+i] = (long) Msubi[i] * Mdim1+Msubj[i];
 	    ishape[p_rptrws+i+1] = itemidx;
 	  }
 	}
