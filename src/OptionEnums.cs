@@ -3,8 +3,8 @@ namespace evnerel
     /// <summary>
     /// The enums that the Parameters pieces name. The option enums list their members in the order
     /// of the String_to_*_value tables that name them. dinfitem and iinfitem take the values of the
-    /// literal tables (Parameters.4.cs, Parameters.2.2.cs); the few names those tables lack follow
-    /// after the largest value, in name order.
+    /// literal tables (Parameters.DinfitemLiterals.cs, Parameters.InternalIinfLiterals.cs); the few
+    /// names those tables lack follow after the largest value, in name order.
     /// </summary>
     public enum intpnthotstart { none, primal, dual, primal_dual }
     public enum simhotstart { none, free, status_keys }

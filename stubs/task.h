@@ -114,7 +114,7 @@ typedef struct djc { int64_t dom, ndom, afe, nafe, term, nterm; } djc;  /* slice
    term+nterm); term t takes the next djcterm[..] domains, each domain the next dom.n rows. A new
    DJC is all zero: no terms. */
 
-/* domaintype values (as String_to_domaintype_value in src/parameters.5.2.cs). */
+/* domaintype values (as String_to_domaintype_value in src/fusion/Parameters.FormatsAndTypes.cs). */
 enum { DOM_R, DOM_RZERO, DOM_RPLUS, DOM_RMINUS, DOM_QUAD, DOM_RQUAD, DOM_PEXP, DOM_DEXP, DOM_PPOW,
        DOM_DPOW, DOM_PGEO, DOM_DGEO };
 
