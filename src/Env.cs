@@ -82,11 +82,11 @@ namespace evnerel
         switch (rc)
         {
           case rescodetype.err:
-            throw new Error(res, (string)null);
+            throw new Error(res, null);
           case rescodetype.trm:
-            throw new Warning(res, (string)null);
+            throw new Warning(res, null);
           case rescodetype.wrn:
-            throw new Warning(res, (string)null);
+            throw new Warning(res, null);
         }
       }
     }
@@ -464,7 +464,7 @@ namespace evnerel
       nint[] task_native = new nint[task.Length];
       if (task != null) 
       {
-        for (int _iI = 0; _iI < task.Length; ++_iI) task_native[_iI] = task[_iI].Native;
+        for (int i = 0; i < task.Length; ++i) task_native[i] = task[i].Native;
       }
 
 
@@ -492,7 +492,7 @@ namespace evnerel
         throw new ArrayLengthException("optimizebatch","task");
 
       nint[] task_native = new nint[task.Length];
-      for (int _iI = 0; _iI < task.Length; ++_iI) task_native[_iI] = task[_iI].Native;
+      for (int i = 0; i < task.Length; ++i) task_native[i] = task[i].Native;
 
       // A fresh result array is allocated for each call, with one entry per task.
       evnerel.rescode[] trmcode = new evnerel.rescode[num_tasks];
@@ -750,7 +750,7 @@ namespace evnerel
                                                             StreamCBType func);
 
     [DllImport("mosekxx12_0")]
-    private static extern int MSK_XX_unlinkfuncfromenvstream(System.IntPtr task,
+    private static extern int MSK_XX_unlinkfuncfromenvstream(System.IntPtr env,
 							        streamtype whichstream);
     [DllImport("mosekxx12_0")]
     private static extern rescode MSK_XX_makeenv(out System.IntPtr env,

@@ -124,7 +124,7 @@ namespace evnerel
 							   streamkeye whichstream);
     
     [DllImport("evnerel3_1",CharSet=CharSet.Ansi)]
-    private static extern int MSK_unlinkfuncfromenvstream(System.IntPtr task,
+    private static extern int MSK_unlinkfuncfromenvstream(System.IntPtr env,
 							   streamkeye whichstream);
 
     // Callback method. Receives callback and passes it on to the EvnerelStream object 
@@ -342,7 +342,6 @@ namespace evnerel
 	}
       catch (EvnerelException e) 
 	{
-	  reskeye code = e.Code;
 	  System.Console.WriteLine(e);
 	}
       catch (System.Exception e) 
@@ -469,7 +468,7 @@ namespace evnerel
 				     System.IntPtr __hessubj
 				     )
     {
-      reskeye flag = reskeye.ok;
+      reskeye code = reskeye.ok;
       EvnerelNL  sc = (EvnerelNL) ((GCHandle)nlhandle).Target;
       int[] hessubi, hessubj, grdobjsub, grdconisub, ycsub;    
       int numgrdobjnz, convali, grdconinz, numhesnz; 
@@ -525,14 +524,14 @@ namespace evnerel
 		hessubj = new int[numhesnz];
 	    }
 
-	  if (flag == reskeye.ok)
+	  if (code == reskeye.ok)
 	    {
 	      sc.nlgetspCB(out numgrdobjnz,grdobjsub,i,
 			   out convali,
 			   out grdconinz,grdconisub,
 			   yo,ycsub,
 			   out numhesnz,hessubi,hessubj);
-	      if (flag == reskeye.ok)
+	      if (code == reskeye.ok)
 		{
 		  // Each copy-back uses the managed array's length, which is the count from the first
 		  // pass. The user callback must not report a larger count in the second pass.
@@ -559,14 +558,14 @@ namespace evnerel
 	}
       catch (EvnerelException e) 
 	{
-	  flag = e.Code;  // Send back exception
+	  code = e.Code;  // Send back exception
 	}
       catch (System.Exception) 
 	{
-	  flag = reskeye.err_cs_internal;  // Send back exception
+	  code = reskeye.err_cs_internal;  // Send back exception
 	}
 
-      return flag;
+      return code;
     }
  
     /// <summary>
@@ -597,7 +596,7 @@ namespace evnerel
 					    System.IntPtr __hesval
 					   )
     {
-      reskeye flag = reskeye.ok;
+      reskeye code = reskeye.ok;
       EvnerelNL  sc = (EvnerelNL) ((GCHandle)nlhandle).Target;
       double* xxP, ycP, objvalP, grdobjval, conval, grdconval, grdlag, hesval;
       int* subi, grdconptrb, grdconptre, grdconsub, grdobjsub;
@@ -608,7 +607,7 @@ namespace evnerel
       double objval;
       double[] xx, yc, rgrdobjval, rconval, rgrdconval, rgrdlag, rhesval;
       int[] rsubi, rgrdconptrb, rgrdconptre, rgrdconsub, rgrdobjsub, rhessubi, rhessubj;
-      int i,j,nzcon,nzcond;
+      int i,j,grdconinz,convali;
 
       try
 	{
@@ -632,8 +631,8 @@ namespace evnerel
 
 	  numgrdobjnz = 0;
 	  numhesnz = 0;
-	  nzcond = 0;
-	  nzcon = 0;
+	  convali = 0;
+	  grdconinz = 0;
 
 	  objval = 0;
 	  yc = null;
@@ -673,7 +672,7 @@ namespace evnerel
 	      (hessubi   != null) || 
 	      (hessubj   != null) || 
 	      (hesval    != null)) 
-	    sc.nlgetspCB(out numgrdobjnz,null,0,out nzcond,out nzcon,null,(yo != 0)?1:0, null,out numhesnz,null,null);
+	    sc.nlgetspCB(out numgrdobjnz,null,0,out convali,out grdconinz,null,(yo != 0)?1:0, null,out numhesnz,null,null);
 	  if (grdobjsub != null)
 	    rgrdobjsub = new int [numgrdobjnz];
 	  if (grdobjval != null)
@@ -771,15 +770,15 @@ namespace evnerel
 	}
       catch (EvnerelException e)
 	{
-	  flag = e.Code;  // Send back exception
+	  code = e.Code;  // Send back exception
 	}
       catch (System.Exception e)
 	{
 	  System.Console.WriteLine(e);
-	  flag = reskeye.err_cs_internal;  // Send back exception
+	  code = reskeye.err_cs_internal;  // Send back exception
 	}
 
-      return flag;
+      return code;
     }
 
     // Callback methods called from Evnerel.
@@ -871,7 +870,7 @@ namespace evnerel
     // referred to by handle.
     private reskeye _cbreak(System.IntPtr handle)
     {
-      reskeye flag = reskeye.ok;
+      reskeye code = reskeye.ok;
       try
 	{
 	  EvnerelCBreak es = (EvnerelCBreak) ((GCHandle)handle).Target;
@@ -879,13 +878,13 @@ namespace evnerel
 	}
       catch (EvnerelException e) // Exceptions are not passed from native methods.
 	{
-	  flag = e.Code;  // Send back exception
+	  code = e.Code;  // Send back exception
 	}
       catch (System.Exception) 
 	{
-	  flag = reskeye.err_cs_internal;  // Send back error
+	  code = reskeye.err_cs_internal;  // Send back error
 	}
-      return flag;
+      return code;
     }
 
     // Callback method called when CBreak.
@@ -1020,7 +1019,7 @@ namespace evnerel
 	    throw new EvnerelError(code);
 	  // One slot per stream kind, indexed by the streamkeye value cast to int. A value outside 0
 	  // to 3 throws IndexOutOfRangeException.
-	  strmCB   = new EvnerelStream [4];
+	  strmCB   = new EvnerelStream [(int)dimconkeye.stream_max];
 	  cbreakCB = null;
 	  exitCB   = null;
 	}

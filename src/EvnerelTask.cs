@@ -991,7 +991,7 @@ public sealed class EvnerelTask
 	pgsCB = null;
 	// Four slots, one per stream key, indexed by the key's numeric value in get_streamCB and
 	// set_streamCB.
-	strmCB = new EvnerelStream[4];
+	strmCB = new EvnerelStream[(int)dimconkeye.stream_max];
 	// Links the log stream with zero handle and function pointers. This runs only after the task
 	// handle exists, because it needs that handle.
 	res = MSK_linkfunctotaskstream(_task,streamkeye.log,IntPtr.Zero,IntPtr.Zero);
