@@ -237,9 +237,9 @@ namespace evnerel
         }
 	public long getbaraidxinfo (
 	                            long                       idx) {
-          long tt;
-          handle_res(MSK_XX_getbaraidxinfo(native_task,idx,out tt));
-          return tt;
+          long num;
+          handle_res(MSK_XX_getbaraidxinfo(native_task,idx,out num));
+          return num;
         }
 
 	/// <summary>
@@ -365,9 +365,9 @@ namespace evnerel
         }
 	public long getbarcidxinfo (
 	                            long                       idx) {
-          long tt;
-          handle_res(MSK_XX_getbarcidxinfo(native_task,idx,out tt));
-          return tt;
+          long num;
+          handle_res(MSK_XX_getbarcidxinfo(native_task,idx,out num));
+          return num;
         }
 
 	/// <summary>
@@ -380,9 +380,9 @@ namespace evnerel
         }
 	public int getbarcidxj (
 	                            long                       idx) {
-          int tt;
-          handle_res(MSK_XX_getbarcidxj(native_task,idx,out tt));
-          return tt;
+          int j;
+          handle_res(MSK_XX_getbarcidxj(native_task,idx,out j));
+          return j;
         }
 
 	/// <summary>
@@ -499,8 +499,7 @@ namespace evnerel
           byte[] b = new byte [len+1];
           handle_res (MSK_XX_getbarvarname(native_task,i,len+1,b));
 
-          string res = Utils.UTF8_to_String(b);
-          return res;
+          return Utils.UTF8_to_String(b);
         }
 
         /// <summary>
@@ -527,9 +526,9 @@ namespace evnerel
 	  byte[] s = null;
           if (somename == null) { throw new ArrayLengthException("getbarvarnameindex", "somename"); }
 	  if (somename != null) s = Utils.String_to_UTF8(somename);
-          int tmp;
-          handle_res(MSK_XX_getbarvarnameindex(native_task,s,out asgn,out tmp));
-          return tmp;
+          int index;
+          handle_res(MSK_XX_getbarvarnameindex(native_task,s,out asgn,out index));
+          return index;
 	}
 
         /// <summary>
@@ -650,9 +649,9 @@ namespace evnerel
 	} // getcfix
 
 	public double        getcfix () {
-          double tmp;
-          handle_res(MSK_XX_getcfix(native_task, out tmp));
-          return tmp;
+          double cfix;
+          handle_res(MSK_XX_getcfix(native_task, out cfix));
+          return cfix;
 	} // getcfix
 
 	/// <summary>
@@ -668,9 +667,9 @@ namespace evnerel
 	/// Obtains one objective coefficient.
 	/// </summary>
 	public double	   getcj (int			    j) {
-	  double tmp;
+	  double cj;
 	  handle_res(MSK_XX_getcj(native_task,
-				       j,out tmp)); return tmp;
+				       j,out cj)); return cj;
 	}
 
 	/// <summary>
@@ -867,8 +866,7 @@ namespace evnerel
           byte[] b = new byte [len+1];
           handle_res (MSK_XX_getconename(native_task,i,len+1,b));
 
-          string res = Utils.UTF8_to_String(b);
-          return res;
+          return Utils.UTF8_to_String(b);
         } // getconename
 
 	/// <summary>
@@ -893,9 +891,9 @@ namespace evnerel
 	  byte[] s = null;
           if (somename == null) { throw new ArrayLengthException("getconenameindex", "somename"); }
 	  if (somename != null) s = Utils.String_to_UTF8(somename);
-          int tmp;
-          handle_res(MSK_XX_getconenameindex(native_task,s,out asgn,out tmp));
-          return tmp;
+          int index;
+          handle_res(MSK_XX_getconenameindex(native_task,s,out asgn,out index));
+          return index;
 	}
 
 	public (int asgn, int index) getconenameindex (string                 somename) {
@@ -953,8 +951,7 @@ namespace evnerel
           byte[] b = new byte [len+1];
           handle_res (MSK_XX_getconname(native_task,i,len+1,b));
 
-          string res = Utils.UTF8_to_String(b);
-          return res;
+          return Utils.UTF8_to_String(b);
         } // getconname
 
         /// <summary>

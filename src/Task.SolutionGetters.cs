@@ -340,33 +340,33 @@ namespace evnerel
       long maxnumqcnz_;
       handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_));
       
-      long maxnumqcnz_tmp_45_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_45_));
+      long maxnumqcnz_qcsubi;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcsubi));
       if (qcsubi == null)
         throw new ArrayLengthException("getqconk","qcsubi");
-      if (qcsubi != null && qcsubi.Length != maxnumqcnz_tmp_45_)
+      if (qcsubi != null && qcsubi.Length != maxnumqcnz_qcsubi)
       {
-        System.Console.WriteLine("length : {0} / {1}",qcsubi.Length,maxnumqcnz_tmp_45_);
+        System.Console.WriteLine("length : {0} / {1}",qcsubi.Length,maxnumqcnz_qcsubi);
         throw new ArrayLengthException("getqconk","qcsubi");
       }
         
-      long maxnumqcnz_tmp_46_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_46_));
+      long maxnumqcnz_qcsubj;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcsubj));
       if (qcsubj == null)
         throw new ArrayLengthException("getqconk","qcsubj");
-      if (qcsubj != null && qcsubj.Length != maxnumqcnz_tmp_46_)
+      if (qcsubj != null && qcsubj.Length != maxnumqcnz_qcsubj)
       {
-        System.Console.WriteLine("length : {0} / {1}",qcsubj.Length,maxnumqcnz_tmp_46_);
+        System.Console.WriteLine("length : {0} / {1}",qcsubj.Length,maxnumqcnz_qcsubj);
         throw new ArrayLengthException("getqconk","qcsubj");
       }
         
-      long maxnumqcnz_tmp_47_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_47_));
+      long maxnumqcnz_qcval;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcval));
       if (qcval == null)
         throw new ArrayLengthException("getqconk","qcval");
-      if (qcval != null && qcval.Length != maxnumqcnz_tmp_47_)
+      if (qcval != null && qcval.Length != maxnumqcnz_qcval)
       {
-        System.Console.WriteLine("length : {0} / {1}",qcval.Length,maxnumqcnz_tmp_47_);
+        System.Console.WriteLine("length : {0} / {1}",qcval.Length,maxnumqcnz_qcval);
         throw new ArrayLengthException("getqconk","qcval");
       }
         
@@ -381,33 +381,33 @@ namespace evnerel
       long maxnumqcnz_;
       handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_));
       
-      long maxnumqcnz_tmp_48_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_48_));
+      long maxnumqcnz_qcsubi;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcsubi));
       if (qcsubi == null)
         throw new ArrayLengthException("getqconk","qcsubi");
-      if (qcsubi != null && qcsubi.Length != maxnumqcnz_tmp_48_)
+      if (qcsubi != null && qcsubi.Length != maxnumqcnz_qcsubi)
       {
-        System.Console.WriteLine("length : {0} / {1}",qcsubi.Length,maxnumqcnz_tmp_48_);
+        System.Console.WriteLine("length : {0} / {1}",qcsubi.Length,maxnumqcnz_qcsubi);
         throw new ArrayLengthException("getqconk","qcsubi");
       }
         
-      long maxnumqcnz_tmp_49_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_49_));
+      long maxnumqcnz_qcsubj;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcsubj));
       if (qcsubj == null)
         throw new ArrayLengthException("getqconk","qcsubj");
-      if (qcsubj != null && qcsubj.Length != maxnumqcnz_tmp_49_)
+      if (qcsubj != null && qcsubj.Length != maxnumqcnz_qcsubj)
       {
-        System.Console.WriteLine("length : {0} / {1}",qcsubj.Length,maxnumqcnz_tmp_49_);
+        System.Console.WriteLine("length : {0} / {1}",qcsubj.Length,maxnumqcnz_qcsubj);
         throw new ArrayLengthException("getqconk","qcsubj");
       }
         
-      long maxnumqcnz_tmp_50_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_50_));
+      long maxnumqcnz_qcval;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcval));
       if (qcval == null)
         throw new ArrayLengthException("getqconk","qcval");
-      if (qcval != null && qcval.Length != maxnumqcnz_tmp_50_)
+      if (qcval != null && qcval.Length != maxnumqcnz_qcval)
       {
-        System.Console.WriteLine("length : {0} / {1}",qcval.Length,maxnumqcnz_tmp_50_);
+        System.Console.WriteLine("length : {0} / {1}",qcval.Length,maxnumqcnz_qcval);
         throw new ArrayLengthException("getqconk","qcval");
       }
         
@@ -429,17 +429,17 @@ namespace evnerel
       long maxnumqcnz_;
       handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_));
       
-      long maxnumqcnz_tmp_51_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_51_));
-      qcsubi = new int[maxnumqcnz_tmp_51_];
+      long maxnumqcnz_qcsubi;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcsubi));
+      qcsubi = new int[maxnumqcnz_qcsubi];
       
-      long maxnumqcnz_tmp_52_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_52_));
-      qcsubj = new int[maxnumqcnz_tmp_52_];
+      long maxnumqcnz_qcsubj;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcsubj));
+      qcsubj = new int[maxnumqcnz_qcsubj];
       
-      long maxnumqcnz_tmp_53_;
-      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_tmp_53_));
-      qcval = new double[maxnumqcnz_tmp_53_];
+      long maxnumqcnz_qcval;
+      handle_res(MSK_XX_getnumqconknz64(native_task,k,out maxnumqcnz_qcval));
+      qcval = new double[maxnumqcnz_qcval];
       // The three arrays are each sized by a separate count query, while the capacity passed here
       // is the first one; all are equal for an unchanged task, and numqcnz reports how many
       // entries were actually written.
@@ -778,67 +778,67 @@ namespace evnerel
       if (skn != null && skn.Length != _numcone)
         throw new ArrayLengthException("getsolution","skn");
       
-      int _numcon_tmp_54_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_54_));
-      if (xc != null && xc.Length != _numcon_tmp_54_)
+      int _numcon_xc;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_xc));
+      if (xc != null && xc.Length != _numcon_xc)
       {
-        System.Console.WriteLine("length : {0} / {1}",xc.Length,_numcon_tmp_54_);
+        System.Console.WriteLine("length : {0} / {1}",xc.Length,_numcon_xc);
         throw new ArrayLengthException("getsolution","xc");
       }
         
-      int _numvar_tmp_55_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_55_));
-      if (xx != null && xx.Length != _numvar_tmp_55_)
+      int _numvar_xx;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_xx));
+      if (xx != null && xx.Length != _numvar_xx)
       {
-        System.Console.WriteLine("length : {0} / {1}",xx.Length,_numvar_tmp_55_);
+        System.Console.WriteLine("length : {0} / {1}",xx.Length,_numvar_xx);
         throw new ArrayLengthException("getsolution","xx");
       }
         
-      int _numcon_tmp_56_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_56_));
-      if (y != null && y.Length != _numcon_tmp_56_)
+      int _numcon_y;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_y));
+      if (y != null && y.Length != _numcon_y)
       {
-        System.Console.WriteLine("length : {0} / {1}",y.Length,_numcon_tmp_56_);
+        System.Console.WriteLine("length : {0} / {1}",y.Length,_numcon_y);
         throw new ArrayLengthException("getsolution","y");
       }
         
-      int _numcon_tmp_57_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_57_));
-      if (slc != null && slc.Length != _numcon_tmp_57_)
+      int _numcon_slc;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_slc));
+      if (slc != null && slc.Length != _numcon_slc)
       {
-        System.Console.WriteLine("length : {0} / {1}",slc.Length,_numcon_tmp_57_);
+        System.Console.WriteLine("length : {0} / {1}",slc.Length,_numcon_slc);
         throw new ArrayLengthException("getsolution","slc");
       }
         
-      int _numcon_tmp_58_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_58_));
-      if (suc != null && suc.Length != _numcon_tmp_58_)
+      int _numcon_suc;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_suc));
+      if (suc != null && suc.Length != _numcon_suc)
       {
-        System.Console.WriteLine("length : {0} / {1}",suc.Length,_numcon_tmp_58_);
+        System.Console.WriteLine("length : {0} / {1}",suc.Length,_numcon_suc);
         throw new ArrayLengthException("getsolution","suc");
       }
         
-      int _numvar_tmp_59_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_59_));
-      if (slx != null && slx.Length != _numvar_tmp_59_)
+      int _numvar_slx;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_slx));
+      if (slx != null && slx.Length != _numvar_slx)
       {
-        System.Console.WriteLine("length : {0} / {1}",slx.Length,_numvar_tmp_59_);
+        System.Console.WriteLine("length : {0} / {1}",slx.Length,_numvar_slx);
         throw new ArrayLengthException("getsolution","slx");
       }
         
-      int _numvar_tmp_60_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_60_));
-      if (sux != null && sux.Length != _numvar_tmp_60_)
+      int _numvar_sux;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_sux));
+      if (sux != null && sux.Length != _numvar_sux)
       {
-        System.Console.WriteLine("length : {0} / {1}",sux.Length,_numvar_tmp_60_);
+        System.Console.WriteLine("length : {0} / {1}",sux.Length,_numvar_sux);
         throw new ArrayLengthException("getsolution","sux");
       }
         
-      int _numvar_tmp_61_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_61_));
-      if (snx != null && snx.Length != _numvar_tmp_61_)
+      int _numvar_snx;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_snx));
+      if (snx != null && snx.Length != _numvar_snx)
       {
-        System.Console.WriteLine("length : {0} / {1}",snx.Length,_numvar_tmp_61_);
+        System.Console.WriteLine("length : {0} / {1}",snx.Length,_numvar_snx);
         throw new ArrayLengthException("getsolution","snx");
       }
         
@@ -869,49 +869,49 @@ namespace evnerel
       
       // Each array gets its own count query, so each is sized to the constraint, variable or cone
       // count at the moment it is allocated.
-      int _numcon_tmp_62_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_62_));
-      skc = new stakey[_numcon_tmp_62_];
+      int _numcon_skc;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_skc));
+      skc = new stakey[_numcon_skc];
       
-      int _numvar_tmp_63_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_63_));
-      skx = new stakey[_numvar_tmp_63_];
+      int _numvar_skx;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_skx));
+      skx = new stakey[_numvar_skx];
       
-      int _numcone_tmp_64_;
-      handle_res(MSK_XX_getnumcone(native_task,out _numcone_tmp_64_));
-      skn = new stakey[_numcone_tmp_64_];
+      int _numcone_skn;
+      handle_res(MSK_XX_getnumcone(native_task,out _numcone_skn));
+      skn = new stakey[_numcone_skn];
       
-      int _numcon_tmp_65_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_65_));
-      xc = new double[_numcon_tmp_65_];
+      int _numcon_xc;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_xc));
+      xc = new double[_numcon_xc];
       
-      int _numvar_tmp_66_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_66_));
-      xx = new double[_numvar_tmp_66_];
+      int _numvar_xx;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_xx));
+      xx = new double[_numvar_xx];
       
-      int _numcon_tmp_67_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_67_));
-      y = new double[_numcon_tmp_67_];
+      int _numcon_y;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_y));
+      y = new double[_numcon_y];
       
-      int _numcon_tmp_68_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_68_));
-      slc = new double[_numcon_tmp_68_];
+      int _numcon_slc;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_slc));
+      slc = new double[_numcon_slc];
       
-      int _numcon_tmp_69_;
-      handle_res(MSK_XX_getnumcon(native_task,out _numcon_tmp_69_));
-      suc = new double[_numcon_tmp_69_];
+      int _numcon_suc;
+      handle_res(MSK_XX_getnumcon(native_task,out _numcon_suc));
+      suc = new double[_numcon_suc];
       
-      int _numvar_tmp_70_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_70_));
-      slx = new double[_numvar_tmp_70_];
+      int _numvar_slx;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_slx));
+      slx = new double[_numvar_slx];
       
-      int _numvar_tmp_71_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_71_));
-      sux = new double[_numvar_tmp_71_];
+      int _numvar_sux;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_sux));
+      sux = new double[_numvar_sux];
       
-      int _numvar_tmp_72_;
-      handle_res(MSK_XX_getnumvar(native_task,out _numvar_tmp_72_));
-      snx = new double[_numvar_tmp_72_];
+      int _numvar_snx;
+      handle_res(MSK_XX_getnumvar(native_task,out _numvar_snx));
+      snx = new double[_numvar_snx];
       handle_res(MSK_XX_getsolution(native_task,whichsol,out problemsta,out solutionsta,skc,skx,skn,xc,xx,y,slc,suc,slx,sux,snx));
       return (problemsta,solutionsta,skc,skx,skn,xc,xx,y,slc,suc,slx,sux,snx);
     }

@@ -137,14 +137,14 @@ namespace evnerel
     }
 
     /// <summary>
-    /// The delegate is kept in responseFuncHandle so the strong field, not the weak handle, keeps
+    /// The delegate is kept in responseFunc so the strong field, not the weak handle, keeps
     /// it alive while native code holds a pointer to it. task_handle is a strong handle, so the
     /// task stays reachable until _destroy_exceptioncb frees it.
     /// </summary>
     private unsafe void _init_exceptioncb()
     {
-      responseFuncHandle = new ResponseCallbackType(_responseCB);
-      exceptioncb_fun_handle = GCHandle.Alloc(responseFuncHandle, GCHandleType.Weak);
+      responseFunc = new ResponseCallbackType(_responseCB);
+      exceptioncb_fun_handle = GCHandle.Alloc(responseFunc, GCHandleType.Weak);
       task_handle = GCHandle.Alloc(this);
     }
 
@@ -405,8 +405,7 @@ namespace evnerel
         nativeEnv = env.Native;
       // A null env passes a zero pointer to the native call. handle_res throws before any callback
       // setup if creation fails, leaving native_task unset.
-      rescode res = MSK_XX_maketask(nativeEnv, maxnumcon, maxnumvar, out native_task);
-      handle_res(res);
+      handle_res(MSK_XX_maketask(nativeEnv, maxnumcon, maxnumvar, out native_task));
       init_cbsetup();
       set_Stream(streamtype.log, new StreamPrinter(false));
       _init_exceptioncb();
@@ -431,8 +430,7 @@ namespace evnerel
       liinf_data = new long[num_liinfitem];
       // Clones the native problem only; callbacks, streams and the response handler of t are not
       // copied, and a fresh log printer is attached.
-      rescode res = MSK_XX_clonetask(t.native_task, out native_task);
-      handle_res(res);
+      handle_res(MSK_XX_clonetask(t.native_task, out native_task));
       init_cbsetup();
       set_Stream(streamtype.log, new StreamPrinter(false));
       _init_exceptioncb();

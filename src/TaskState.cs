@@ -28,7 +28,7 @@ namespace evnerel
     private GCHandle[] strmHandle;
     private GCHandle strmFuncHandle, callbackFuncHandle, callbackHandle;
 
-    private ResponseCallbackType responseFuncHandle;
+    private ResponseCallbackType responseFunc;
     private GCHandle exceptioncb_fun_handle, task_handle;
     private Response response_obj;
 
