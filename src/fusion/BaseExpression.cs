@@ -44,7 +44,7 @@ namespace evnerel.fusion
       int[]    rs_i32    = rs.I32;
       long[]   rs_i64    = rs.I64;
       double[] rs_f64    = rs.F64;
-      int      ws_nnz      = rs.Ptr_base;
+      int      ptr_base      = rs.Ptr_base;
       int      nidxs_base  = rs.Nidxs_base;
       int      cof_base    = rs.Cof_base;
       int      shape_base  = rs.Shape_base;
@@ -126,11 +126,11 @@ namespace evnerel.fusion
     {
       int[,] pickidx = new int[indexes.Length,1];
       {
-        int _i = 0, _sz = indexes.Length;
-        while (_i < _sz)
+        int i = 0, n = indexes.Length;
+        while (i < n)
         {
-          pickidx[_i,0] = indexes[_i];
-          ++_i;
+          pickidx[i,0] = indexes[i];
+          ++i;
         }
       }
       return new ExprPick(this,pickidx);
@@ -143,11 +143,11 @@ namespace evnerel.fusion
     {
       int[,] pickidx = new int[1,indexes.Length];
       {
-        int _i = 0, _sz = indexes.Length;
-        while (_i < _sz)
+        int i = 0, n = indexes.Length;
+        while (i < n)
         {
-          pickidx[0,_i] = indexes[_i];
-          ++_i;
+          pickidx[0,i] = indexes[i];
+          ++i;
         }
       }
       return new ExprReshape(new int[]{}, new ExprPick(this,pickidx));

@@ -84,9 +84,9 @@ namespace evnerel.fusion{
       Expr.Recursive_eval(ws,rs,xs,cache_eval);
       ws.Pop_expr();
       
-      int[]       eishape   = ws.I32;
-      long[]      lbis      = ws.I64;
-      double[]    daccws    = ws.F64;
+      int[]       ws_i32   = ws.I32;
+      long[]      ws_i64      = ws.I64;
+      double[]    ws_f64    = ws.F64;
       
       // For the operand, Nnz is the number of terms; it is reused as the count of term indices to
       // copy per matrix row.
@@ -110,8 +110,8 @@ namespace evnerel.fusion{
 
       int    csize = 0;
       
-      int    eintdim0 = eishape[p_shape];
-      int    eintdim1 = eishape[p_shape+1];
+      int    eintdim0 = ws_i32[p_shape];
+      int    eintdim1 = ws_i32[p_shape+1];
       int    nn       = Mval.Length;
       // First pass only counts result elements, terms and code atoms so a single allocation fits
       // the second pass exactly.
@@ -126,8 +126,8 @@ namespace evnerel.fusion{
 	  for(int k = 0; k < nelem; ){
 	    // Operand sparse indices are row-major, so dividing by the column count yields the operand
 	    // row; consecutive equal quotients form one row group.
-	    long  cidx = (long) lbis[p_esub+k] / eintdim1;
-	    for(++k;k < nelem && ((long) lbis[p_esub+k] / eintdim1) == cidx;++k)
+	    long  cidx = ws_i64[p_esub+k] / eintdim1;
+	    for(++k;k < nelem && (ws_i64[p_esub+k] / eintdim1) == cidx;++k)
 	      {
 	      }
 	    ++nexpr;
@@ -150,11 +150,11 @@ namespace evnerel.fusion{
 		int idx   = Msubj[k];
 		// In a dense operand element (j,c) sits at j*eintdim1+c, so its term range is read
 		// straight from the pointer array.
-		int ptri1 = eishape[p_eptr+j*eintdim1 + idx+1];
-		int ptri0 = eishape[p_eptr+j*eintdim1 + idx];
+		int ptri1 = ws_i32[p_eptr+j*eintdim1 + idx+1];
+		int ptri0 = ws_i32[p_eptr+j*eintdim1 + idx];
 		int nnzidx= ptri1-ptri0;
 		nnz  += nnzidx;
-		csize+= (ncodeatom>0 ? eishape[p_codeeptr+ptri1] - eishape[p_codeeptr+ptri0] + nnzidx*2 : 0);
+		csize+= (ncodeatom>0 ? ws_i32[p_codeeptr+ptri1] - ws_i32[p_codeeptr+ptri0] + nnzidx*2 : 0);
 	      }
 	    }
 	  }
@@ -172,9 +172,9 @@ namespace evnerel.fusion{
 	    int  j0=0;
 	    while(j0 < nelem){
 	      int fromj0 = j0;
-	      long cidx=  (long) lbis[p_esub+j0] / eintdim1; 
+	      long cidx=  ws_i64[p_esub+j0] / eintdim1; 
 	      ++j0;
-	      while(j0 < nelem && ((long)lbis[p_esub+j0] / eintdim1) == cidx){++j0;}
+	      while(j0 < nelem && (ws_i64[p_esub+j0] / eintdim1) == cidx){++j0;}
 	      int toj0  = j0;
 	      int nnidx = 0;
 	      int rp = fromk;
@@ -183,21 +183,21 @@ namespace evnerel.fusion{
 	      // Merge of two sorted column lists: the matrix row's columns and the operand row's
 	      // columns. Only matching columns contribute terms.
 	      while(rp < tok && xp < toj0){
-		if(Msubj[rp] < ((long) lbis[p_esub+xp]) % eintdim1)
+		if(Msubj[rp] < ws_i64[p_esub+xp] % eintdim1)
 		  {
 		    ++rp;
 		  }
 		else
-		  if(Msubj[rp] > ((long) lbis[p_esub+xp] % eintdim1)){
+		  if(Msubj[rp] > (ws_i64[p_esub+xp] % eintdim1)){
 		    ++xp;
 		  }
 		else{
 		  ++nnidx;
-		  int  ptrfrom = eishape[p_eptr+xp];
-		  int  ptrto   = eishape[p_eptr+xp+1];
+		  int  ptrfrom = ws_i32[p_eptr+xp];
+		  int  ptrto   = ws_i32[p_eptr+xp+1];
 		  int  nptriW  = ptrto-ptrfrom;
 		  nnz    += nptriW;
-		  csize  += (ncodeatom > 0 ? eishape[p_codeeptr+ptrto]-eishape[p_codeeptr+ptrfrom] + nptriW*2 : 0);
+		  csize  += (ncodeatom > 0 ? ws_i32[p_codeeptr+ptrto]-ws_i32[p_codeeptr+ptrfrom] + nptriW*2 : 0);
 
 		  ++rp;
 		  ++xp;
@@ -215,9 +215,9 @@ namespace evnerel.fusion{
       // The result is stored sparse whenever fewer elements exist than Mdim0*eintdim0.
       sparse = (nexpr < eintdim0*Mdim0);
       rs.Alloc_expr(2,nexpr,nnz,sparse,csize); //oshape Mdim0 x eintdim0
-      int[]     oishape = rs.I32;
-      long[]    olbis     = rs.I64;
-      double[]  odaccws   = rs.F64;
+      int[]     rs_i32 = rs.I32;
+      long[]    rs_i64     = rs.I64;
+      double[]  rs_f64   = rs.F64;
       int ncodeatomopr    = rs.Ncodeatom;
 
       int  p_oshape     = rs.Shape_base;
@@ -231,11 +231,11 @@ namespace evnerel.fusion{
       int  p_ocodeebase = rs.Code_base;
       int  p_cconstoacc = rs.Cconst_base;
       
-      oishape[p_oshape] = Mdim0;
-      oishape[p_oshape+1]=eintdim0;
-      oishape[p_optr] = 0;
+      rs_i32[p_oshape] = Mdim0;
+      rs_i32[p_oshape+1]=eintdim0;
+      rs_i32[p_optr] = 0;
       
-      if(ncodeatomopr > 0) oishape[p_ocodeoptr]=0;
+      if(ncodeatomopr > 0) rs_i32[p_ocodeoptr]=0;
 
       if(Msubi == null || Msubj == null){
 	if(!hassp){
@@ -244,19 +244,19 @@ namespace evnerel.fusion{
 	  for(int r = 0; r < Mdim0; ++r){
 	    // Dense case: every result row reuses the operand's term indices unchanged, so they are
 	    // block-copied once per matrix row.
-	    Tools.Arraycopy(lbis,p_ebis,olbis,p_obis + bis_app,nrows);
+	    Tools.Arraycopy(ws_i64,p_ebis,rs_i64,p_obis + bis_app,nrows);
 	    int mh_idx=0;
 	    for(int j = 0; j < eintdim0;++j){
 	      for(int i =0;i < Mdim1; ++i){
 		// The pointer index walks the operand elements in storage order, pairing element (j,i)
 		// with matrix column i.
-		for(int k = eishape[p_eptr+mh_idx], k1 = eishape[p_eptr+mh_idx+1]; k < k1; k++){
-		  odaccws[p_oacc + bis_app] = Mval[r*Mdim1+i]*daccws[p_eacc+k];
+		for(int k = ws_i32[p_eptr+mh_idx], k1 = ws_i32[p_eptr+mh_idx+1]; k < k1; k++){
+		  rs_f64[p_oacc + bis_app] = Mval[r*Mdim1+i]*ws_f64[p_eacc+k];
 		  ++bis_app;
 		}
 		++mh_idx;
 	      }
-	      oishape[p_optr + ptr_app + 1] = bis_app;
+	      rs_i32[p_optr + ptr_app + 1] = bis_app;
 	      ++ptr_app;
 	    }
 	  }
@@ -267,21 +267,21 @@ namespace evnerel.fusion{
 	      int eidx = 0; 
 	      for(int j=0;j < eintdim0; ++j)
 		for(int i = 0; i < Mdim1; ++i){
-		  for(int k = eishape[p_eptr+eidx], pk1 = eishape[p_eptr + eidx + 1] ; k < pk1; ++k)
+		  for(int k = ws_i32[p_eptr+eidx], pk1 = ws_i32[p_eptr + eidx + 1] ; k < pk1; ++k)
 		    {
-		      for(int codestep=eishape[p_codeeptr+k], codestep1 = eishape[p_codeeptr+k+1]; codestep < codestep1; ++codestep)
+		      for(int codestep=ws_i32[p_codeeptr+k], codestep1 = ws_i32[p_codeeptr+k+1]; codestep < codestep1; ++codestep)
 			{
-			  oishape[p_ocodeebase + codebis_app] = eishape[p_codeecodebase + codestep];
-			  odaccws[p_cconstoacc  + codebis_app]   = daccws[p_cconsteacc + codestep];
+			  rs_i32[p_ocodeebase + codebis_app] = ws_i32[p_codeecodebase + codestep];
+			  rs_f64[p_cconstoacc  + codebis_app]   = ws_f64[p_cconsteacc + codestep];
 			  ++codebis_app;
 			}
-		      oishape[p_ocodeebase + codebis_app] = (int)Opr.MUL;
-		      odaccws[p_cconstoacc + codebis_app]    = Mval[r*Mdim1+i];
+		      rs_i32[p_ocodeebase + codebis_app] = (int)Opr.MUL;
+		      rs_f64[p_cconstoacc + codebis_app]    = Mval[r*Mdim1+i];
 		      ++codebis_app;
-		      oishape[p_ocodeebase+codebis_app]   = (int)Opr.POS;
+		      rs_i32[p_ocodeebase+codebis_app]   = (int)Opr.POS;
 		      ++codebis_app;
 
-		      oishape[p_ocodeoptr + codeptr_app + 1] = codebis_app;
+		      rs_i32[p_ocodeoptr + codeptr_app + 1] = codebis_app;
 		      ++codeptr_app;
 		    }
 		  ++eidx;
@@ -292,20 +292,20 @@ namespace evnerel.fusion{
 	  int  bis_app=0;
 	  int  ptr_app=0;
 	  for(int r = 0; r < Mdim0;++r){
-	    Tools.Arraycopy(lbis,p_ebis,olbis,p_obis+bis_app,nrows);
+	    Tools.Arraycopy(ws_i64,p_ebis,rs_i64,p_obis+bis_app,nrows);
 	    int j0 = 0;
 	    while(j0 < nelem){
-	      long nidx = (long) lbis[p_esub + j0] / eintdim1;
+	      long nidx = ws_i64[p_esub + j0] / eintdim1;
 	      int fromj0 = j0;
 	      ++j0;
-	      while(j0 < nelem && ((long) lbis[p_esub +j0] / eintdim1) == nidx){++j0;}
+	      while(j0 < nelem && (ws_i64[p_esub +j0] / eintdim1) == nidx){++j0;}
 	      int toj0 = j0;
 	      for(int j = fromj0; j < toj0; ++j){
-		long midx = (long) lbis[p_esub+j] % eintdim1;
-		for(int k = eishape[p_eptr + j], k1 = eishape[p_eptr+j+1];k < k1;++k){
+		long midx = ws_i64[p_esub+j] % eintdim1;
+		for(int k = ws_i32[p_eptr + j], k1 = ws_i32[p_eptr+j+1];k < k1;++k){
 		  // The matrix value is indexed with eintdim1 as row stride; this equals Mdim1 because
 		  // Computeshape requires matching column counts.
-		  odaccws[p_oacc+bis_app] = Mval[(int) (r*eintdim1+midx)]*daccws[p_eacc+k];
+		  rs_f64[p_oacc+bis_app] = Mval[(int) (r*eintdim1+midx)]*ws_f64[p_eacc+k];
 		  ++bis_app;
 		}
 	      }
@@ -313,11 +313,11 @@ namespace evnerel.fusion{
 	      if(sparse){
 		// Result index is r*eintdim0 + operand row, the row-major position in the Mdim0 x eintdim0
 		// result.
-		olbis[p_osub+ptr_app] = (long) r*eintdim0 + nidx;
+		rs_i64[p_osub+ptr_app] = (long) r*eintdim0 + nidx;
 	      }
 	      
 	      ++ptr_app;
-	      oishape[p_optr + ptr_app] = bis_app;
+	      rs_i32[p_optr + ptr_app] = bis_app;
 	    }
 	  }
 	  if(ncodeatomopr > 0)
@@ -327,29 +327,29 @@ namespace evnerel.fusion{
 	      for(int r = 0; r < Mdim0; ++r){
 		int  j0 = 0;
 		while(j0 < nelem){
-		  long nidx = (long) lbis[p_esub+j0] / eintdim1;
+		  long nidx = ws_i64[p_esub+j0] / eintdim1;
 		  int fromj0 = j0;
 		  ++j0;
-		  while(j0 < nelem && ((long) lbis[p_esub+j0] / eintdim1)==nidx){++j0;}
+		  while(j0 < nelem && (ws_i64[p_esub+j0] / eintdim1)==nidx){++j0;}
 		  int toj0 = j0;
 		  for(int j = fromj0; j < toj0; ++j){
-		    long midx= (long) lbis[p_esub+j] % eintdim1;
-		    for(int k = eishape[p_eptr+j], k1 = eishape[p_eptr + j+1];k < k1;++k){
-		      for(int codestep=eishape[p_codeeptr+k], codestep1 = eishape[p_codeeptr+k+1];
+		    long midx= ws_i64[p_esub+j] % eintdim1;
+		    for(int k = ws_i32[p_eptr+j], k1 = ws_i32[p_eptr + j+1];k < k1;++k){
+		      for(int codestep=ws_i32[p_codeeptr+k], codestep1 = ws_i32[p_codeeptr+k+1];
 			  codestep < codestep1; ++codestep)
 			{
-			  oishape[p_ocodeebase + codebis_app] = eishape[p_codeecodebase + codestep];
-			  odaccws[p_cconstoacc + codebis_app]     = daccws[p_cconsteacc + codestep];
+			  rs_i32[p_ocodeebase + codebis_app] = ws_i32[p_codeecodebase + codestep];
+			  rs_f64[p_cconstoacc + codebis_app]     = ws_f64[p_cconsteacc + codestep];
 			  ++codebis_app;
 			}
                      
-		      oishape[p_ocodeebase + codebis_app] = (int)Opr.MUL;
-		      odaccws[p_cconstoacc + codebis_app]    = Mval[(int)(r*eintdim1+midx)];
+		      rs_i32[p_ocodeebase + codebis_app] = (int)Opr.MUL;
+		      rs_f64[p_cconstoacc + codebis_app]    = Mval[(int)(r*eintdim1+midx)];
 		      ++codebis_app;
-		      oishape[p_ocodeebase+codebis_app] = (int)Opr.POS;
+		      rs_i32[p_ocodeebase+codebis_app] = (int)Opr.POS;
 		      ++codebis_app;
 		    
-		      oishape[p_ocodeoptr+codeptr_app+1] = codebis_app;
+		      rs_i32[p_ocodeoptr+codeptr_app+1] = codebis_app;
 		      ++codeptr_app;
 		    }
 		  }
@@ -373,34 +373,34 @@ namespace evnerel.fusion{
 	    for(int j = 0; j < eintdim0; ++j){
 	      for(int k = fromk; k < tok; ++k){
 		int idx  = j*eintdim1+Msubj[k];
-		for(int l = eishape[p_eptr+idx], l1 = eishape[p_eptr+idx+1]; l < l1; ++l){
-		  olbis[p_obis+bis_app] = lbis[p_ebis+l];
-		  odaccws[p_oacc+bis_app] = daccws[p_eacc+l]*Mval[k];
+		for(int l = ws_i32[p_eptr+idx], l1 = ws_i32[p_eptr+idx+1]; l < l1; ++l){
+		  rs_i64[p_obis+bis_app] = ws_i64[p_ebis+l];
+		  rs_f64[p_oacc+bis_app] = ws_f64[p_eacc+l]*Mval[k];
 		  if(ncodeatomopr > 0)
 		    {
-		      for(int codestep=eishape[p_codeeptr+l], codestep1 =eishape[p_codeeptr+l+1]; codestep < codestep1; ++codestep)
+		      for(int codestep=ws_i32[p_codeeptr+l], codestep1 =ws_i32[p_codeeptr+l+1]; codestep < codestep1; ++codestep)
 			{
-			  oishape[p_ocodeebase + codebis_app]   = eishape[p_codeecodebase+codestep];
-			  odaccws[p_cconstoacc + codebis_app]      = daccws[p_cconsteacc + codestep];
+			  rs_i32[p_ocodeebase + codebis_app]   = ws_i32[p_codeecodebase+codestep];
+			  rs_f64[p_cconstoacc + codebis_app]      = ws_f64[p_cconsteacc + codestep];
 			  ++codebis_app;
 			}
-		      oishape[p_ocodeebase + codebis_app]   = (int)Opr.MUL;
-		      odaccws[p_cconstoacc+ codebis_app]       = Mval[k];
+		      rs_i32[p_ocodeebase + codebis_app]   = (int)Opr.MUL;
+		      rs_f64[p_cconstoacc+ codebis_app]       = Mval[k];
 		      ++codebis_app;
-		      oishape[p_ocodeebase + codebis_app]   = (int)Opr.POS;
+		      rs_i32[p_ocodeebase + codebis_app]   = (int)Opr.POS;
 		      ++codebis_app;
 		      
-		      oishape[p_ocodeoptr + codeptr_app + 1]   = codebis_app;
+		      rs_i32[p_ocodeoptr + codeptr_app + 1]   = codebis_app;
 		      ++codeptr_app;
 		    }
 		  ++bis_app;
 		}
-		oishape[p_optr + ptr_app + 1] = bis_app;
+		rs_i32[p_optr + ptr_app + 1] = bis_app;
 	      }
 	      if(sparse){
 		// Written once per (matrix row, operand row) pair; ptr_app increments after this, so the
 		// index lines up with the pointer slot just filled.
-		olbis[p_osub+ptr_app] = (long) mrowk*eintdim0 + j;
+		rs_i64[p_osub+ptr_app] = (long) mrowk*eintdim0 + j;
 	      }
 	      ++ptr_app;
 	    }
@@ -433,42 +433,42 @@ namespace evnerel.fusion{
 	    int j0 = 0;
 	    while(j0 < nelem){
 	      int fromj0 = j0;
-	      long cidx  = (long) lbis[p_esub+j0] / eintdim1;
+	      long cidx  = ws_i64[p_esub+j0] / eintdim1;
 	      ++j0;
-	      while(j0 < nelem && (((long) lbis[p_esub+j0] / eintdim1) == cidx)){++j0;}
+	      while(j0 < nelem && ((ws_i64[p_esub+j0] / eintdim1) == cidx)){++j0;}
 	      int toj0 = j0;
 	      int nnidx = 0;
 
 	      int rp = fromk;
 	      int xp = fromj0;
 	      while(rp < tok && xp < toj0){
-		if(Msubj[rp] < ((long) lbis[p_esub+xp]) % eintdim1)
+		if(Msubj[rp] < ws_i64[p_esub+xp] % eintdim1)
 		  {
 		    ++rp;
 		  }else{
-		  if(Msubj[rp] > ((long) lbis[p_esub+xp] % eintdim1))
+		  if(Msubj[rp] > (ws_i64[p_esub+xp] % eintdim1))
 		    ++xp;
 		  else{
 		    ++nnidx;
 		    // Terms of each matching operand element are scaled by the matrix value at the merge
 		    // position rp.
-		    for(int l = eishape[p_eptr+xp]; l < eishape[p_eptr+xp+1]; ++l){
-		      olbis[p_obis+bis_app] = lbis[p_ebis+l];
-		      odaccws[p_oacc+bis_app] = daccws[p_eacc+l]*Mval[rp];
+		    for(int l = ws_i32[p_eptr+xp]; l < ws_i32[p_eptr+xp+1]; ++l){
+		      rs_i64[p_obis+bis_app] = ws_i64[p_ebis+l];
+		      rs_f64[p_oacc+bis_app] = ws_f64[p_eacc+l]*Mval[rp];
 		      if(ncodeatomopr > 0)
 			{
-			  for(int codestep = eishape[p_codeeptr+l], codestep1 = eishape[p_codeeptr+l+1]; codestep < codestep1; ++codestep)
+			  for(int codestep = ws_i32[p_codeeptr+l], codestep1 = ws_i32[p_codeeptr+l+1]; codestep < codestep1; ++codestep)
 			    {
-			      oishape[p_ocodeebase + codebis_app]   = eishape[p_codeecodebase+codestep];
-			      odaccws[p_cconstoacc + codebis_app]      = daccws[p_cconsteacc + codestep];
+			      rs_i32[p_ocodeebase + codebis_app]   = ws_i32[p_codeecodebase+codestep];
+			      rs_f64[p_cconstoacc + codebis_app]      = ws_f64[p_cconsteacc + codestep];
 			      ++codebis_app;
 			    }
-			  oishape[p_ocodeebase + codebis_app]   = (int)Opr.MUL;
-			  odaccws[p_cconstoacc   + codebis_app]    = Mval[rp];
+			  rs_i32[p_ocodeebase + codebis_app]   = (int)Opr.MUL;
+			  rs_f64[p_cconstoacc   + codebis_app]    = Mval[rp];
 			  ++codebis_app;
-			  oishape[p_ocodeebase + codebis_app]   = (int)Opr.POS;
+			  rs_i32[p_ocodeebase + codebis_app]   = (int)Opr.POS;
 			  ++codebis_app;
-			  oishape[p_ocodeoptr + codeptr_app+1]     = codebis_app;
+			  rs_i32[p_ocodeoptr + codeptr_app+1]     = codebis_app;
 			  ++codeptr_app;
 			}
 		      ++bis_app;
@@ -481,9 +481,9 @@ namespace evnerel.fusion{
 	      // Pointers and sparse indices are emitted only for pairs that produced at least one
 	      // term, keeping them aligned with nexpr.
 	      if(nnidx > 0){
-		oishape[p_optr+ptr_app+1] = bis_app;
+		rs_i32[p_optr+ptr_app+1] = bis_app;
 		if(sparse){
-		  olbis[p_osub+ptr_app]    = (long) mrowk*eintdim0 + cidx;
+		  rs_i64[p_osub+ptr_app]    = (long) mrowk*eintdim0 + cidx;
 		}
 		++ptr_app;
 	      }

@@ -72,7 +72,7 @@ namespace evnerel.fusion
     public override String ToString()
     {
       return (new evnerel.fusion.Utils.StringBuffer())
-        .A("Expr(").A(((Expression)X).ToString()).A(")")
+        .A("Expr(").A(X.ToString()).A(")")
         .ToString();
     }
   }

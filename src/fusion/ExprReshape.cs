@@ -12,7 +12,6 @@ namespace evnerel.fusion
 
     public ExprReshape(int[] shape, Expression e) : base(e.GetModel(), evnerel.fusion.Utils.Tools.Arraycopy(shape))
     {
-      long sz  = e.GetSize();
       // Total sizes must match; shape {2,6} can become {3,4} but not {5,3}.
       if (Set.Size(shape) != e.GetSize())
         throw new LengthError("Cannot reshape to mismatching shape");

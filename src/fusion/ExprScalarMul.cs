@@ -45,11 +45,8 @@ namespace evnerel.fusion{
       int nd   = ws.Nd;
       int nelem = ws.Nelem;
       int nnz   = ws.Nnz;
-      bool hassp     = ws.Hassp;
       int ncodeatom   = ws.Ncodeatom;
-      int ptrbase    = ws.Ptr_base;
       int nidxsbase  = ws.Nidxs_base;
-      int spbase     = ws.Sp_base;
       int cofbase    = ws.Cof_base;
       int codebase   = ws.Code_base;
       int codeptrbase = ws.Codeptr_base;
@@ -82,58 +79,58 @@ namespace evnerel.fusion{
 	int         p_racodews= rs.Code_base;
 	int         p_codeptr = rs.Codeptr_base;
 	int         p_cconstws= rs.Cconst_base;
-	int[]       ishape    = rs.I32;
-	long[]      lbis      = rs.I64;
-	double[]    daccws    = rs.F64;
+	int[]       rs_i32    = rs.I32;
+	long[]      rs_i64      = rs.I64;
+	double[]    rs_f64    = rs.F64;
 	
-	ishape[p_shape]   = Mdim0;
-	ishape[p_shape+1] = Mdim1;
+	rs_i32[p_shape]   = Mdim0;
+	rs_i32[p_shape+1] = Mdim1;
 	int append_idx = 0;
 	int itemidx = 0;
 
-	ishape[p_rptrws]=0;
+	rs_i32[p_rptrws]=0;
 	if(ncodeatom > 0){
-	  ishape[p_codeptr]=0;
+	  rs_i32[p_codeptr]=0;
 	  for(int i = 0, i1 = nmval; i < i1;++i){
 	    for(int k = 0, k1 = nnz; k < k1;++k){
-	      lbis[p_bisws+itemidx]   = lws[nidxsbase+k];
-	      daccws[p_raccws+itemidx]  = dws[cofbase+k]*Mval[i];
+	      rs_i64[p_bisws+itemidx]   = lws[nidxsbase+k];
+	      rs_f64[p_raccws+itemidx]  = dws[cofbase+k]*Mval[i];
 	      for(int ccidx = iws[codeptrbase+k],
 		    ccidx1 = iws[codeptrbase+k+1];
 		  ccidx < ccidx1;
 		  ccidx++)
 		{
-		  ishape[p_racodews + append_idx] = iws[codebase+ccidx];
-		  daccws[p_cconstws  + append_idx] = dws[cconstbase+ccidx];
+		  rs_i32[p_racodews + append_idx] = iws[codebase+ccidx];
+		  rs_f64[p_cconstws  + append_idx] = dws[cconstbase+ccidx];
 		  ++append_idx;
 		}
 	      // The MUL carries the matrix value as its constant so the coded term matches the scaled
 	      // coefficient written above.
-	      ishape[p_racodews+append_idx] = (int) Opr.MUL;
-	      daccws [p_cconstws+append_idx]= Mval[i];
+	      rs_i32[p_racodews+append_idx] = (int) Opr.MUL;
+	      rs_f64 [p_cconstws+append_idx]= Mval[i];
 	      ++append_idx;
-	      ishape[p_racodews+append_idx] = (int) Opr.POS;
+	      rs_i32[p_racodews+append_idx] = (int) Opr.POS;
 	      ++append_idx;
 
 	      // Code pointers are per term, so they advance once per copied term, not once per
 	      // element.
-	      ishape[p_codeptr+itemidx+1] = append_idx;
+	      rs_i32[p_codeptr+itemidx+1] = append_idx;
 	      ++itemidx;
 	    }
 	    // Sparse output index is the row-major linear position; with Mdim1=5, entry (2,3) maps to
 	    // 13.
-	    lbis[p_rsubws+i] = (long) Msubi[i] * Mdim1+Msubj[i];
-	    ishape[p_rptrws+i+1] = itemidx;
+	    rs_i64[p_rsubws+i] = (long) Msubi[i] * Mdim1+Msubj[i];
+	    rs_i32[p_rptrws+i+1] = itemidx;
 	  }
 	}else{
 	  for(int i = 0, i1 = nmval; i < i1;++i){
 	    for(int k = 0, k1 = nnz; k < k1;++k){
-	      lbis[p_bisws+itemidx]    = (long) lws[nidxsbase+k];
-	      daccws[p_raccws+itemidx]  = dws[cofbase+k]*Mval[i];
+	      rs_i64[p_bisws+itemidx]    = lws[nidxsbase+k];
+	      rs_f64[p_raccws+itemidx]  = dws[cofbase+k]*Mval[i];
 	      ++itemidx;
 	    }
-	    lbis[p_rsubws+i] = (long) Msubi[i] * Mdim1+Msubj[i];
-	    ishape[p_rptrws+i+1] = itemidx;
+	    rs_i64[p_rsubws+i] = (long) Msubi[i] * Mdim1+Msubj[i];
+	    rs_i32[p_rptrws+i+1] = itemidx;
 	  }
 	}
       }
@@ -146,8 +143,7 @@ namespace evnerel.fusion{
                                  double[] mval,
                                  Expression expr)
     {
-      int nd = expr.GetND();
-      if(nd != 0){
+      if(expr.GetND() != 0){
 	throw new DimensionError("Invalid operand dimensions");
       }
       if(mdim0 < 0 || mdim1 < 0){

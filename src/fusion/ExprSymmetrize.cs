@@ -11,11 +11,11 @@ namespace evnerel.fusion
     /// Code atom appended after each copied term's code, with constant 0.5, so the symbolic code
     /// also carries the halving.
     /// </summary>
-    private const int TERM_SYM = 2;
+    private const int TERM_SYM = (int)Opr.MUL;
     /// <summary>
     /// Code atom that closes every term's code sequence written by this node.
     /// </summary>
-    private const int TERM_END = 5;
+    private const int TERM_END = (int)Opr.POS;
 
     private Expression Expr;
     /// <summary>
@@ -111,8 +111,8 @@ namespace evnerel.fusion
         nsymdim      = 0;
       // ssize splits the shape into five blocks: before Dim0, Dim0, between, Dim1, after. Each
       // starts at 1 so an empty block has extent 1.
-      int[]  ssize      = new int[Math.Max(5,0)];
-      for (int i = Math.Max(5,0), j = nsymdim; j < i; ++j, ++nsymdim)
+      int[]  ssize      = new int[5];
+      for (int i = 5, j = nsymdim; j < i; ++j, ++nsymdim)
       {
         ssize[nsymdim] = 1;
       }
@@ -178,8 +178,6 @@ namespace evnerel.fusion
 
             int tmp = srcsp;srcsp = dstsp;dstsp = tmp;
           }
-          else
-          {}
         }
 
         // Upper bound on output terms: a diagonal element keeps its terms, an off-diagonal one
@@ -247,7 +245,7 @@ namespace evnerel.fusion
         rs.Alloc_expr(nd,nnz_o,nzi,true,nc_o);
 				
 
-        int nnz_base           = rs.Ptr_base;
+        int rs_ptr_base        = rs.Ptr_base;
         int rs_nidxs_base      = rs.Nidxs_base;
         int rs_shape_base      = rs.Shape_base;
         int rs_sp_base         = rs.Sp_base;
@@ -262,7 +260,7 @@ namespace evnerel.fusion
         for (int j=0; j < nd; ++j)
           rs_i32[rs_shape_base+j] = ws_i32[shape_base+j];
 
-        rs_i32[nnz_base] = 0;
+        rs_i32[rs_ptr_base] = 0;
         if (nc_o > 0)
           rs_i32[rs_codeptr_base] = 0;
 
@@ -306,7 +304,7 @@ namespace evnerel.fusion
               }
             }
             rs_i64[rs_sp_base+k] = isp;
-            rs_i32[nnz_base+k+1] = inzi;
+            rs_i32[rs_ptr_base+k+1] = inzi;
             ++i;
           }
           else if (j < nelem && (i >= nelem || isp > ithis))
@@ -341,7 +339,7 @@ namespace evnerel.fusion
               }
             }
             rs_i64[rs_sp_base+k] = ithis;
-            rs_i32[nnz_base+k+1] = inzi;
+            rs_i32[rs_ptr_base+k+1] = inzi;
             ++j;
           }
           else 
@@ -399,10 +397,9 @@ namespace evnerel.fusion
                 }
 
               }
-              else {}
 
               rs_i64[rs_sp_base+k] = isp;
-              rs_i32[nnz_base+k+1] = inzi;
+              rs_i32[rs_ptr_base+k+1] = inzi;
               ++i;++j;
             }	
             else
@@ -428,10 +425,9 @@ namespace evnerel.fusion
                   nic_o++;
                 }
               }
-              else {}
 
               rs_i64[rs_sp_base+k] = ws_i64[sp_base+i];
-              rs_i32[nnz_base+k+1] = inzi;
+              rs_i32[rs_ptr_base+k+1] = inzi;
               ++i;++j;
             }
           }
@@ -468,12 +464,11 @@ namespace evnerel.fusion
 
         rs.Alloc_expr(nd,nnz_o,nzi,false,nc_o);
 
-        int nnz_base           = rs.Ptr_base;
+        int rs_ptr_base        = rs.Ptr_base;
         int rs_shape_base      = rs.Shape_base;
         int rs_code_base       = rs.Code_base;
         int rs_codeptr_base    = rs.Codeptr_base;
         int rs_nidxs_base      = rs.Nidxs_base;
-        int rs_sp_base         = rs.Sp_base;
         int rs_cof_base        = rs.Cof_base;
         int rs_cconst_base     = rs.Cconst_base;
 
@@ -485,7 +480,7 @@ namespace evnerel.fusion
         for (int j = 0; j < nd; ++j) 
           rs_i32[rs_shape_base+j] = ws_i32[shape_base+j];
 
-        rs_i32[nnz_base] = 0;
+        rs_i32[rs_ptr_base] = 0;
         if (nc_o > 0)
           rs_i32[rs_codeptr_base] = 0;
 
@@ -559,7 +554,7 @@ namespace evnerel.fusion
                         rsi++;
                       }
                     }
-                    rs_i32[nnz_base+k+1] = rsi;
+                    rs_i32[rs_ptr_base+k+1] = rsi;
                     k++;
                   }
                   else 
@@ -586,7 +581,7 @@ namespace evnerel.fusion
                         rsi++;
                       }
 
-                    rs_i32[nnz_base+k+1] = rsi;
+                    rs_i32[rs_ptr_base+k+1] = rsi;
                     k++;
                   }
 

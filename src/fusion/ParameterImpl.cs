@@ -57,7 +57,7 @@ namespace evnerel.fusion
       if (Shape.Length > 0)
       {
         sb.A(Shape[0]);
-        for (int i = (1); i < Shape.Length; ++i)
+        for (int i = 1; i < Shape.Length; ++i)
           sb.A(",").A(Shape[i]);
       }
       sb.A(")");
@@ -78,34 +78,34 @@ namespace evnerel.fusion
         throw new IndexError("Invalid index");
 
       // Every index row is validated before any lookup so no partial result is built.
-      bool l = false;
-      for (int i = (0); i < midxs.GetLength(0); ++i)
-        for (int j = (0); j < midxs.GetLength(1); ++j)
+      bool invalid = false;
+      for (int i = 0; i < midxs.GetLength(0); ++i)
+        for (int j = 0; j < midxs.GetLength(1); ++j)
           if (midxs[i, j] < 0 || midxs[i, j] >= Shape[j])
-            l = true;
+            invalid = true;
 
-      if (l)
+      if (invalid)
         throw new IndexError("Invalid index");
 
       int d = Shape.Length;
       long[] strides = new long[d];
       // Row-major strides; e.g. shape {2,3,4} gives strides {12,4,1}.
       strides[d - 1] = 1;
-      for (int i = (1); i < d; ++i)
+      for (int i = 1; i < d; ++i)
         strides[d - i - 1] = strides[d - i] * Shape[d - i];
 
       // The picked result is always a vector with one entry per index row.
-      int[] nidxs2 = new int[] { midxs.GetLength(0) };
+      int[] shape2 = new int[] { midxs.GetLength(0) };
       long[] sp2 = null;
       int[] xnidxs;
 
       if (Sp == null)
       {
         xnidxs = new int[midxs.GetLength(0)];
-        for (int i = (0); i < midxs.GetLength(0); ++i)
+        for (int i = 0; i < midxs.GetLength(0); ++i)
         {
           long offs = 0;
-          for (int j = (0); j < d; ++j)
+          for (int j = 0; j < d; ++j)
             offs += strides[j] * midxs[i, j];
           xnidxs[i] = Nidxs[(int)offs];
         }
@@ -113,10 +113,10 @@ namespace evnerel.fusion
       else
       {
         int num_nz = 0;
-        for (int i = (0); i < midxs.GetLength(0); ++i)
+        for (int i = 0; i < midxs.GetLength(0); ++i)
         {
           long offs = 0;
-          for (int j = (0); j < d; ++j)
+          for (int j = 0; j < d; ++j)
             offs += strides[j] * midxs[i, j];
           // First pass only counts hits so the output arrays can be sized exactly.
           if (0 <= CommonTools.BinarySearch(Sp, offs))
@@ -126,10 +126,10 @@ namespace evnerel.fusion
         xnidxs = new int[num_nz];
         sp2 = new long[num_nz];
         int t = 0;
-        for (int i = (0); i < midxs.GetLength(0); ++i)
+        for (int i = 0; i < midxs.GetLength(0); ++i)
         {
           long offs = 0;
-          for (int j = (0); j < d; ++j)
+          for (int j = 0; j < d; ++j)
             offs += strides[j] * midxs[i, j];
           int idx = CommonTools.BinarySearch(Sp, offs);
           if (idx >= 0)
@@ -145,7 +145,7 @@ namespace evnerel.fusion
         if (num_nz == midxs.GetLength(0))
           sp2 = null;
       }
-      return new ParameterImpl(this.Model, nidxs2, sp2, xnidxs);
+      return new ParameterImpl(this.Model, shape2, sp2, xnidxs);
     }
 
     Expression Expression.Pick(int[,] indexrows)
@@ -164,30 +164,30 @@ namespace evnerel.fusion
         throw new IndexError("Invalid index");
 
       {
-        bool l = false;
-        for (int i = (0); i < idxs.Length; ++i)
+        bool invalid = false;
+        for (int i = 0; i < idxs.Length; ++i)
           if (idxs[i] < 0 || idxs[i] >= Shape[0])
-            l = true;
+            invalid = true;
 
-        if (l)
+        if (invalid)
           throw new IndexError("Invalid index");
       }
 
-      int[] argsortpos;
+      int[] xnidxs;
       long[] sp2 = null;
       if (Sp == null)
       {
         // Dense case: each picked position maps straight to its stored index.
-        argsortpos = Utils.Tools.Range(0, idxs.Length).Map(i => Nidxs[idxs[i]]);
+        xnidxs = Utils.Tools.Range(0, idxs.Length).Map(i => Nidxs[idxs[i]]);
       }
       else
       {
         int num_nz = 0;
-        for (int i = (0); i < idxs.Length; ++i)
+        for (int i = 0; i < idxs.Length; ++i)
           if (CommonTools.BinarySearch(Sp, idxs[i]) >= 0)
             num_nz++;
 
-        argsortpos = new int[num_nz];
+        xnidxs = new int[num_nz];
         sp2 = new long[num_nz];
         for (int i = 0, j = 0; i < idxs.Length; ++i)
         {
@@ -197,7 +197,7 @@ namespace evnerel.fusion
             // Sparse vector entries are kept in the order of idxs; sp2 is ascending only because i
             // is.
             sp2[j] = i;
-            argsortpos[j] = Nidxs[idx];
+            xnidxs[j] = Nidxs[idx];
             ++j;
           }
         }
@@ -205,7 +205,7 @@ namespace evnerel.fusion
         if (num_nz == idxs.Length)
           sp2 = null;
       }
-      return new ParameterImpl(this.Model, new int[] { idxs.Length }, sp2, argsortpos);
+      return new ParameterImpl(this.Model, new int[] { idxs.Length }, sp2, xnidxs);
     }
 
     Expression Expression.Pick(int[] indexes)
@@ -223,7 +223,7 @@ namespace evnerel.fusion
       if (Shape.Length != indexes.Length)
         throw new DimensionError("Index has incorrect dimension");
 
-      for (int i = (0); i < indexes.Length; ++i)
+      for (int i = 0; i < indexes.Length; ++i)
         if (indexes[i] < 0 || indexes[i] >= Shape[i])
           throw new IndexError("Index out of bounds");
 
@@ -233,7 +233,7 @@ namespace evnerel.fusion
         // Offset is built by a Horner-style fold over the dimensions; this is the offset used to
         // look up Nidxs in the dense case and Sp in the sparse case.
         long offset = indexes[0];
-        for (int i = (1); i < n; ++i)
+        for (int i = 1; i < n; ++i)
           offset = offset * Shape[i] + indexes[i];
         return new ParameterImpl(this.Model, new int[0], null, new int[] { Nidxs[(int)offset] });
       }
@@ -241,13 +241,13 @@ namespace evnerel.fusion
       {
         int n = indexes.Length;
         long offset = indexes[0];
-        for (int i = (1); i < n; ++i)
+        for (int i = 1; i < n; ++i)
           offset = offset * Shape[i] + indexes[i];
 
         int k;
         // Linear scan for the first stored offset not below the target; Sp is expected sorted
         // ascending.
-        for (k = (0); k < Sp.Length && Sp[k] < offset; ++k) ;
+        for (k = 0; k < Sp.Length && Sp[k] < offset; ++k) ;
 
         if (k < Sp.Length && Sp[k] == offset)
           return new ParameterImpl(this.Model, new int[0], null, new int[] { Nidxs[k] });
@@ -275,7 +275,7 @@ namespace evnerel.fusion
       else
       {
         int k;
-        for (k = (0); k < Sp.Length && Sp[k] < i; ++k) ;
+        for (k = 0; k < Sp.Length && Sp[k] < i; ++k) ;
         if (k < Sp.Length && Sp[k] == i)
           return new ParameterImpl(this.Model, new int[] { }, null, new int[] { Nidxs[k] });
         return new ParameterImpl(this.Model, new int[] { }, new long[] { }, new int[] { });
@@ -291,9 +291,9 @@ namespace evnerel.fusion
       // element; each term has a single code entry whose constant holds the element's index in the
       // value store.
       rs.Alloc_expr(d, nidxs, Nidxs.Length, sparse, Nidxs.Length);
-      int[] ptr = rs.I32;
-      long[] sp = rs.I64;
-      double[] gcof = rs.F64;
+      int[] rs_i32 = rs.I32;
+      long[] rs_i64 = rs.I64;
+      double[] rs_f64 = rs.F64;
       int ptrb = rs.Ptr_base;
       int nidxsb = rs.Nidxs_base;
       int cofb = rs.Cof_base;
@@ -302,30 +302,30 @@ namespace evnerel.fusion
       int code = rs.Code_base;
       int cconsts = rs.Cconst_base;
       int sparsity = rs.Sp_base;
-      ptr[ptrb + 0] = 0;
-      for (int i = (0); i < d; ++i)
-        ptr[shapeb + i] = Shape[i];
-      for (int i = (0); i < nidxs; ++i)
-        sp[nidxsb + i] = 0;
-      for (int i = (0); i < nidxs; ++i)
-        gcof[cofb + i] = 0.0;
+      rs_i32[ptrb + 0] = 0;
+      for (int i = 0; i < d; ++i)
+        rs_i32[shapeb + i] = Shape[i];
+      for (int i = 0; i < nidxs; ++i)
+        rs_i64[nidxsb + i] = 0;
+      for (int i = 0; i < nidxs; ++i)
+        rs_f64[cofb + i] = 0.0;
       // Each element gets exactly one term, so the term pointer is the identity 0..n.
-      for (int i = (0); i < nidxs + 1; ++i)
-        ptr[ptrb + i] = i;
+      for (int i = 0; i < nidxs + 1; ++i)
+        rs_i32[ptrb + i] = i;
 
       // An empty parameter writes only the shape and the term pointer.
       if (nidxs > 0)
       {
-        for (int i = (0); i < nidxs + 1; ++i)
-          ptr[codeptrb + i] = i;
+        for (int i = 0; i < nidxs + 1; ++i)
+          rs_i32[codeptrb + i] = i;
         if (sparse)
-          for (int i = (0); i < nidxs; ++i)
-            sp[sparsity + i] = Sp[i];
-        for (int i = (0); i < nidxs; ++i)
+          for (int i = 0; i < nidxs; ++i)
+            rs_i64[sparsity + i] = Sp[i];
+        for (int i = 0; i < nidxs; ++i)
         {
-          // Code 1 and the index stored as a double in the constant slot identify the term as a
-          // parameter reference.
-          ptr[code + i] = 1; gcof[cconsts + i] = Nidxs[i];
+          // The PARAM code and the index stored as a double in the constant slot identify the term
+          // as a parameter reference.
+          rs_i32[code + i] = (int)Opr.PARAM; rs_f64[cconsts + i] = Nidxs[i];
         }
       }
     }
@@ -345,10 +345,10 @@ namespace evnerel.fusion
     {
       // Writes one offset per stored element; a dense parameter reports positions 0..n-1.
       if (Sp != null)
-        for (int i = (0); i < Sp.Length; ++i)
+        for (int i = 0; i < Sp.Length; ++i)
           dest[i + offset] = Sp[i];
       else
-        for (int i = (0); i < Nidxs.Length; ++i)
+        for (int i = 0; i < Nidxs.Length; ++i)
           dest[i + offset] = i;
     }
 
@@ -363,13 +363,13 @@ namespace evnerel.fusion
         throw new DimensionError("Invalid index dimension");
 
       int d = astart.Length;
-      for (int i = (0); i < d; ++i)
+      for (int i = 0; i < d; ++i)
         if (astart[i] < 0 || astart[i] >= astop[i] || astop[i] > Shape[i])
           throw new IndexError("Invalid index");
 
       long[] strides = new long[d];
       strides[d - 1] = 1;
-      for (int i = (1); i < d; ++i)
+      for (int i = 1; i < d; ++i)
         strides[d - i - 1] = strides[d - i] * Shape[d - i];
 
       int[] pos = new int[d];
@@ -378,17 +378,17 @@ namespace evnerel.fusion
       if (Sp == null)
       {
         // count the new indexes
-        int cnt = 1; for (int i = (0); i < d; ++i) cnt *= shape[i];
+        int cnt = 1; for (int i = 0; i < d; ++i) cnt *= shape[i];
         int[] xnidxs = new int[cnt];
 
         // Dense elements are visited in row-major order, so those in range are written in the
         // row-major order of the slice.
         for (int k = 0, p = 0; p < Nidxs.Length; ++p)
         {
-          for (int i = (0); i < d; ++i)
+          for (int i = 0; i < d; ++i)
             pos[i] = (int)(p / strides[i]) % Shape[i];
           bool inrange = true;
-          for (int i = (0); i < d; ++i)
+          for (int i = 0; i < d; ++i)
             inrange &= astart[i] <= pos[i] && pos[i] < astop[i];
 
           if (inrange)
@@ -404,12 +404,12 @@ namespace evnerel.fusion
       {
         // count the new indexes
         int num_nz = 0;
-        for (int i = (0); i < Nidxs.Length; ++i)
+        for (int i = 0; i < Nidxs.Length; ++i)
         {
-          for (int j = (0); j < d; ++j)
+          for (int j = 0; j < d; ++j)
             pos[j] = (int)(Sp[i] / strides[j]) % Shape[j];
           bool inrange = true;
-          for (int j = (0); j < d; ++j)
+          for (int j = 0; j < d; ++j)
             inrange &= astart[j] <= pos[j] && pos[j] < astop[j];
           if (inrange)
             num_nz++;
@@ -421,21 +421,21 @@ namespace evnerel.fusion
         // Strides of the sliced shape, used to re-encode kept entries relative to astart.
         long[] strides1 = new long[d];
         strides1[d - 1] = 1;
-        for (int i = (1); i < d; ++i)
+        for (int i = 1; i < d; ++i)
           strides1[d - i - 1] = strides1[d - i] * shape[d - i];
         int k1 = 0;
-        for (int k = (0); k < Nidxs.Length; ++k)
+        for (int k = 0; k < Nidxs.Length; ++k)
         {
-          for (int j = (0); j < d; ++j)
+          for (int j = 0; j < d; ++j)
             pos[j] = (int)(Sp[k] / strides[j]) % Shape[j];
           bool inrange = true;
-          for (int j = (0); j < d; ++j)
+          for (int j = 0; j < d; ++j)
             inrange &= astart[j] <= pos[j] && pos[j] < astop[j];
           if (inrange)
           {
             long offs = 0;
             // Shifting each coordinate by astart maps the entry into the slice's own offset space.
-            for (int i = (0); i < d; ++i)
+            for (int i = 0; i < d; ++i)
               offs += (pos[i] - astart[i]) * strides1[i];
             sp1[k1] = offs;
             nidxs1[k1] = Nidxs[k];
@@ -456,9 +456,9 @@ namespace evnerel.fusion
     {
       if (Shape.Length == 0)
         return this;
-      else if (Shape.Length == (1))
+      else if (Shape.Length == 1)
         return new ParameterImpl(this.Model, new int[] { 1, Shape[0] }, Sp, Nidxs);
-      else if (Shape.Length == (2))
+      else if (Shape.Length == 2)
       {
         int m = Shape[0];
         int n = Shape[1];
@@ -526,7 +526,7 @@ namespace evnerel.fusion
 
     public virtual Parameter Slice(int start, int stop)
     {
-      if (Shape.Length != (1))
+      if (Shape.Length != 1)
         throw new DimensionError("Invalid index dimension");
       // Empty slices are rejected: start must be strictly below stop.
       if (start < 0 || start >= stop || stop > Size)
@@ -541,7 +541,7 @@ namespace evnerel.fusion
       else
       {
         int num_nz = 0;
-        for (int i = (0); i < Sp.Length; ++i)
+        for (int i = 0; i < Sp.Length; ++i)
           if (start <= Sp[i] && Sp[i] < stop)
             num_nz++;
         int[] nidxs1 = new int[num_nz];
@@ -582,7 +582,7 @@ namespace evnerel.fusion
     public virtual int GetND() { return Shape.Length; }
     public virtual int[] GetShape() { return Utils.Tools.Arraycopy(Shape); }
     public virtual int GetDim(int i) { return Shape[i]; }
-    public virtual void GetAllIndexes(int[] dst, int ofs) { for (int i = (0); i < Nidxs.Length; ++i) dst[ofs + i] = Nidxs[i]; }
+    public virtual void GetAllIndexes(int[] dst, int ofs) { for (int i = 0; i < Nidxs.Length; ++i) dst[ofs + i] = Nidxs[i]; }
     public virtual int GetIndex(int i) { return Nidxs[i]; }
     public virtual double[] GetValue() { return Model.GetParameterValue(Nidxs); }
 
@@ -595,15 +595,15 @@ namespace evnerel.fusion
       {
         // The 2-D array is flattened in row-major order to match the dense index order.
         double[] values = new double[Shape[0] * Shape[1]];
-        for (int i = (0); i < Shape[0]; ++i)
-          for (int j = (0); j < Shape[1]; ++j)
+        for (int i = 0; i < Shape[0]; ++i)
+          for (int j = 0; j < Shape[1]; ++j)
             values[i * Shape[1] + j] = values2[i, j];
         Model.SetParameterValue(Nidxs, values);
       }
       else
       {
         double[] values = new double[Sp.Length];
-        for (int i = (0); i < Sp.Length; ++i)
+        for (int i = 0; i < Sp.Length; ++i)
           values[i] = values2[Sp[i] / Shape[1], Sp[i] % Shape[1]];
         Model.SetParameterValue(Nidxs, values);
       }
@@ -618,7 +618,7 @@ namespace evnerel.fusion
           throw new LengthError("Length of value array is incorrect");
 
         double[] v = new double[Nidxs.Length];
-        for (int i = (0); i < Nidxs.Length; ++i)
+        for (int i = 0; i < Nidxs.Length; ++i)
           v[i] = values[Sp[i]];
         Model.SetParameterValue(Nidxs, v);
       }
@@ -637,7 +637,7 @@ namespace evnerel.fusion
       // One value is produced per element of the full shape and sent with all stored indexes.
       double[] values = new double[Size];
 
-      for (long i = (0); i < Size; ++i)
+      for (long i = 0; i < Size; ++i)
         values[i] = value;
 
       Model.SetParameterValue(Nidxs, values);
