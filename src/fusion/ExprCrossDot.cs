@@ -550,30 +550,30 @@ namespace evnerel.fusion{
 	    }
       }
       int    nmval = mval.Length;
-      bool   haswarning1 = false;
-      bool   haswarning2 = false;
+      bool   invalid = false;
+      bool   unsorted = false;
       if(!((msubi == null) || (msubj == null))){
 	for(int k = 0,k1 = nmval; k < k1; ++k){
-	  haswarning1 = haswarning1 ||
+	  invalid = invalid ||
 	    (msubi[k] < 0 || 
 	     msubi[k] >= mdim0 ||
 	     msubj[k] < 0 ||
 	     msubj[k] >= mdim1);
 	}
 	// The order check is skipped once any index is out of range, so that error takes precedence.
-	if(!haswarning1){
+	if(!invalid){
 	  for(int k=0,k1=nmval-1;k<k1;++k){
-	    haswarning2 = haswarning2 || 
+	    unsorted = unsorted || 
 	      (msubi[k] > msubi[k+1] ||
 	       (msubi[k] == msubi[k+1] && msubj[k] >= msubj[k+1]));
 	  }
 	}
       }
-      if(haswarning1)
+      if(invalid)
 	{
 	  throw new LengthError("Invalid matrix data");
 	}
-      if(haswarning2)
+      if(unsorted)
 	{
 	  throw new LengthError("Unsorted matrix data");
 	}

@@ -154,8 +154,8 @@ namespace evnerel.fusion{
 	  throw new LengthError("Invalid matrix data");
 	}
       int    nmval = msubi.Length;
-      bool haswarning1 = false;
-      bool haswarning2 = false;
+      bool invalid = false;
+      bool unsorted = false;
       for(int i = 0, i1 = nmval; i < i1;++i){
 	// Both loops run to the end so that an out-of-range entry is reported before an ordering
 	// problem.
@@ -163,7 +163,7 @@ namespace evnerel.fusion{
 	   msubi[i] >= mdim0 ||
 	   msubj[i] < 0 ||
 	   msubj[i] >= mdim1){
-	  haswarning1 = true;
+	  invalid = true;
 	}
       }
       // Triplets must be strictly increasing in (row, column); duplicates count as unsorted.
@@ -172,14 +172,14 @@ namespace evnerel.fusion{
 	   (msubi[i] == msubi[i+1] &&
 	    msubj[i] >= msubj[i+1]))
 	  {
-	    haswarning2 = true;
+	    unsorted = true;
 	  }
       }
-      if(haswarning1)
+      if(invalid)
 	{
 	  throw new LengthError("Invalid matrix data");
 	}
-      if(haswarning2)
+      if(unsorted)
 	{
 	  throw new LengthError("Unsorted matrix data");
 	}
