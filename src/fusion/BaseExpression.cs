@@ -44,7 +44,7 @@ namespace evnerel.fusion
       int[]    rs_i32    = rs.I32;
       long[]   rs_i64    = rs.I64;
       double[] rs_f64    = rs.F64;
-      int      ptr_base      = rs.Ptr_base;
+      int      ptr_base    = rs.Ptr_base;
       int      nidxs_base  = rs.Nidxs_base;
       int      cof_base    = rs.Cof_base;
       int      shape_base  = rs.Shape_base;

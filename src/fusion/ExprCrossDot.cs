@@ -84,8 +84,8 @@ namespace evnerel.fusion{
       Expr.Recursive_eval(ws,rs,xs,cache_eval);
       ws.Pop_expr();
       
-      int[]       ws_i32   = ws.I32;
-      long[]      ws_i64      = ws.I64;
+      int[]       ws_i32    = ws.I32;
+      long[]      ws_i64    = ws.I64;
       double[]    ws_f64    = ws.F64;
       
       // For the operand, Nnz is the number of terms; it is reused as the count of term indices to
@@ -215,9 +215,9 @@ namespace evnerel.fusion{
       // The result is stored sparse whenever fewer elements exist than Mdim0*eintdim0.
       sparse = (nexpr < eintdim0*Mdim0);
       rs.Alloc_expr(2,nexpr,nnz,sparse,csize); //oshape Mdim0 x eintdim0
-      int[]     rs_i32 = rs.I32;
-      long[]    rs_i64     = rs.I64;
-      double[]  rs_f64   = rs.F64;
+      int[]     rs_i32    = rs.I32;
+      long[]    rs_i64    = rs.I64;
+      double[]  rs_f64    = rs.F64;
       int ncodeatomopr    = rs.Ncodeatom;
 
       int  p_oshape     = rs.Shape_base;

@@ -80,7 +80,7 @@ namespace evnerel.fusion{
 	int         p_codeptr = rs.Codeptr_base;
 	int         p_cconstws= rs.Cconst_base;
 	int[]       rs_i32    = rs.I32;
-	long[]      rs_i64      = rs.I64;
+	long[]      rs_i64    = rs.I64;
 	double[]    rs_f64    = rs.F64;
 	
 	rs_i32[p_shape]   = Mdim0;
